@@ -1,0 +1,96 @@
+using System;
+using System.Text;
+using System.Collections.Generic;
+using System.Linq;
+using TypedBuffers;
+
+
+namespace IXVEVO.Cylaria.Messaging.Messages
+{
+    /// <summary>
+    /// Contains the Expression Frame for the IXVEVO Cylaria "one to one" sensor
+    /// </summary>
+    public class ExpressionFrame : IDomainType, ISensorInfo, IVersioned
+    {
+        /// <summary>
+        /// The latest version of the message
+        /// </summary>
+        public static readonly MessageVersion LatestMessageVersion = new MessageVersion("1.0.0");
+
+        /// <summary>
+        /// Contains the individual Expression data points
+        /// </summary>
+        public List<Expression> Data { get; }
+
+        /// <inheritdoc/>
+        public SensorInfo SensorInfo { get; set; }
+
+        /// <inheritdoc/>
+        public Timestamp Timestamp { get; set; }
+
+        /// <summary>
+        /// The ID of the type
+        /// </summary>
+        public uint ABIType { get { return 20; } }
+
+        /// <inheritdoc/>
+        public MessageVersion MessageVersion { get; set; }
+
+        /// <summary>
+        /// SensorInfo is left null here, unlike in the single-sample types.
+        /// </summary>
+        public ExpressionFrame()
+        {
+            Data = new List<Expression>();
+            Timestamp = new Timestamp();
+            MessageVersion = LatestMessageVersion;
+        }
+
+        /// <inheritdoc/>
+        public override bool Equals(Object obj)
+        {
+            ExpressionFrame other = obj as ExpressionFrame;
+
+            // The samples are compared in order using Expression.Equals, which includes each
+            // sample's timestamp and version.
+            return other != null && Data.SequenceEqual(other.Data) && 
+                EqualityComparer<Timestamp>.Default.Equals(Timestamp, other.Timestamp) &&
+                MessageVersion.Equals(other.MessageVersion);
+        }
+
+        /// <inheritdoc/>
+        public virtual bool DataEquals(Object obj)
+        {
+            // An empty frame matches any other empty frame.
+            bool b = false;
+            ExpressionFrame Other = obj as ExpressionFrame;
+            if (Other != null && Data.Count == Other.Data.Count)
+            {
+                b = true;
+                for (int i = 0; i < Data.Count; i++)
+                {
+                    // The loop does not stop at the first mismatch; every pair is compared.
+                    b &= Data[i].DataEquals(Other.Data[i]);
+                }
+            }
+            return b;
+        }
+
+        /// <inheritdoc/>
+        public override string ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+
+            sb.Append("ExpressionFrame: (");
+            // Each sample is printed followed by a space, so the text ends with a trailing space
+            // before the closing bracket.
+            foreach (Expression expression in Data)
+            {
+                sb.Append(expression.ToString());
+                sb.Append(" ");
+            }
+            sb.Append(")");
+            return sb.ToString();
+        }
+    }
+}
