@@ -3,6 +3,7 @@ using System.Text.RegularExpressions;
 using IXVEVO.Cylaria.Errors;
 using IXVEVO.Cylaria.Messaging.Messages;
 using SemanticVersioning;
+using Range = SemanticVersioning.Range;
 
 namespace IXVEVO.Cylaria
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Google.Protobuf;
-using TypedBuffers;
 
 namespace IXVEVO.Cylaria.Messaging.Messages
 {

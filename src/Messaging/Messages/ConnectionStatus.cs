@@ -1,7 +1,6 @@
 using System;
 using Google.Protobuf;
 using System.Collections.Generic;
-using TypedBuffers;
 
 namespace IXVEVO.Cylaria.Messaging.Messages
 {

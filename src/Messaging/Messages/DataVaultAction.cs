@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using Google.Protobuf;
-using TypedBuffers;
 
 namespace IXVEVO.Cylaria.Messaging.Messages
 {    

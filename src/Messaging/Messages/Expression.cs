@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using TypedBuffers;
 
 namespace IXVEVO.Cylaria.Messaging.Messages
 {

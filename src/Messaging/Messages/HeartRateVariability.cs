@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Collections.Generic;
-using TypedBuffers;
 
 namespace IXVEVO.Cylaria.Messaging.Messages
 {

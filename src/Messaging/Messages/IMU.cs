@@ -43,9 +43,9 @@ namespace IXVEVO.Cylaria.Messaging.Messages
 
         /// <summary>
         /// Class' internal timestamp object
-        /// <seealso cref="IXVEVO.Cylaria.Messaging.Messages.TimeSync.Timestamp"/>
+        /// <seealso cref="IXVEVO.Cylaria.Messaging.Messages.Timestamp"/>
         /// </summary>
-        public TimeSync.Timestamp Timestamp { get; set; }
+        public Timestamp Timestamp { get; set; }
 
         /// <summary>
         /// Initializes a new instance of the <see cref="T:IXVEVO.Cylaria.Messaging.Messages.IMU"/> class.
@@ -57,7 +57,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
             Acc = new IMU3AxisValues();
             Gyro = new IMU3AxisValues();
             SensorInfo = new SensorInfo();
-            Timestamp = new TimeSync.Timestamp();
+            Timestamp = new Timestamp();
             MessageVersion = LatestMessageVersion;
         }
 
@@ -73,7 +73,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
             Acc = acc;
             Gyro = gyro;
             SensorInfo = new SensorInfo();
-            Timestamp = new TimeSync.Timestamp();
+            Timestamp = new Timestamp();
             MessageVersion = LatestMessageVersion;
         }
 
@@ -101,7 +101,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
             return obj is IMU f &&
                    DataEquals(f) &&
                    EqualityComparer<SensorInfo>.Default.Equals(SensorInfo, f.SensorInfo) &&
-                   EqualityComparer<TimeSync.Timestamp>.Default.Equals(Timestamp, f.Timestamp) &&
+                   EqualityComparer<Timestamp>.Default.Equals(Timestamp, f.Timestamp) &&
                    MessageVersion.Equals(f.MessageVersion);
         }
 
@@ -131,7 +131,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
             hashCode = hashCode * -1521134295 + EqualityComparer<IMU3AxisValues>.Default.GetHashCode(Acc);
             hashCode = hashCode * -1521134295 + EqualityComparer<IMU3AxisValues>.Default.GetHashCode(Gyro);
             hashCode = hashCode * -1521134295 + EqualityComparer<SensorInfo>.Default.GetHashCode(SensorInfo);
-            hashCode = hashCode * -1521134295 + EqualityComparer<TimeSync.Timestamp>.Default.GetHashCode(Timestamp);
+            hashCode = hashCode * -1521134295 + EqualityComparer<Timestamp>.Default.GetHashCode(Timestamp);
             return hashCode;
         }
     }

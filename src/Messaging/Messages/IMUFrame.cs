@@ -28,9 +28,9 @@ namespace IXVEVO.Cylaria.Messaging.Messages
 
         /// <summary>
         /// Class' internal timestamp object
-        /// <seealso cref="IXVEVO.Cylaria.Messaging.Messages.TimeSync.Timestamp"/>
+        /// <seealso cref="IXVEVO.Cylaria.Messaging.Messages.Timestamp"/>
         /// </summary>
-        public TimeSync.Timestamp Timestamp { get; set; }
+        public Timestamp Timestamp { get; set; }
 
         /// <summary>
         /// Gets the type (signifier of the class type lower level protocol shuttles around) of message object this class represents.
@@ -54,7 +54,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
             // SensorInfo is not set here and stays null until assigned; Equals copes with that
             // through EqualityComparer, which accepts nulls.
             Data = new List<IMU>();
-            Timestamp = new TimeSync.Timestamp();
+            Timestamp = new Timestamp();
             MessageVersion = LatestMessageVersion;
         }
 
@@ -70,7 +70,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
             return obj is IMUFrame f &&
                    Data.SequenceEqual(f.Data) &&
                    EqualityComparer<SensorInfo>.Default.Equals(SensorInfo, f.SensorInfo) &&
-                   EqualityComparer<TimeSync.Timestamp>.Default.Equals(Timestamp, f.Timestamp) &&
+                   EqualityComparer<Timestamp>.Default.Equals(Timestamp, f.Timestamp) &&
                    MessageVersion.Equals(f.MessageVersion);
         }
 

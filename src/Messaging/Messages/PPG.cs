@@ -29,7 +29,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         /// Class' internal timestamp object
         /// <seealso cref="Timestamp"/>
         /// </summary>
-        public TimeSync.Timestamp Timestamp { get; set; }
+        public Timestamp Timestamp { get; set; }
 
         /// <summary>
         /// Gets the type (signifier of the class type lower level protocol shuttles around) of message object this class represents.
@@ -52,7 +52,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
             // There is a public setter, but PpgValues starts as an empty list, so ToString and
             // DataEquals work on a new instance.
             SensorInfo = new SensorInfo();
-            Timestamp = new TimeSync.Timestamp();
+            Timestamp = new Timestamp();
             PpgValues = new List<uint>();
             MessageVersion = LatestMessageVersion;
         }
@@ -67,7 +67,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
             // DataEquals and GetHashCode throw.
             PpgValues = values;
             SensorInfo = new SensorInfo();
-            Timestamp = new TimeSync.Timestamp();
+            Timestamp = new Timestamp();
             MessageVersion = LatestMessageVersion;
         }
 
@@ -95,7 +95,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
             return obj is PPG ppg &&
                    DataEquals(ppg) &&
                    EqualityComparer<SensorInfo>.Default.Equals(SensorInfo, ppg.SensorInfo) &&
-                   EqualityComparer<TimeSync.Timestamp>.Default.Equals(Timestamp, ppg.Timestamp) &&
+                   EqualityComparer<Timestamp>.Default.Equals(Timestamp, ppg.Timestamp) &&
                    MessageVersion.Equals(ppg.MessageVersion);
         }
 
@@ -125,7 +125,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
             // or set.
             hashCode = hashCode * -1521134295 + PpgValues.GetHashCode();
             hashCode = hashCode * -1521134295 + EqualityComparer<SensorInfo>.Default.GetHashCode(SensorInfo);
-            hashCode = hashCode * -1521134295 + EqualityComparer<TimeSync.Timestamp>.Default.GetHashCode(Timestamp);
+            hashCode = hashCode * -1521134295 + EqualityComparer<Timestamp>.Default.GetHashCode(Timestamp);
             return hashCode;
         }
     }

@@ -35,7 +35,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         /// Class' internal timestamp object
         /// <seealso cref="Timestamp"/>
         /// </summary>
-        public TimeSync.Timestamp Timestamp { get; set; }
+        public Timestamp Timestamp { get; set; }
 
         /// <summary>
         /// Gets the type (signifier of the class type lower level protocol shuttles around) of message object this class represents.
@@ -58,7 +58,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
             // SensorInfo is left null here. Data and LEDCurrents are get-only, so callers fill
             // these lists rather than replace them.
             Data = new List<PPG>();
-            Timestamp = new TimeSync.Timestamp();
+            Timestamp = new Timestamp();
             LEDCurrents = new List<uint>();
             MessageVersion = LatestMessageVersion;
         }
@@ -75,7 +75,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
             return obj is PPGFrame f &&
                    Data.SequenceEqual(f.Data) &&
                    LEDCurrents.SequenceEqual(f.LEDCurrents) &&
-                   EqualityComparer<TimeSync.Timestamp>.Default.Equals(Timestamp, f.Timestamp) &&
+                   EqualityComparer<Timestamp>.Default.Equals(Timestamp, f.Timestamp) &&
                    MessageVersion.Equals(f.MessageVersion);
         }
 

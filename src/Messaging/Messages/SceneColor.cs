@@ -187,9 +187,9 @@ namespace IXVEVO.Cylaria.Messaging.Messages
 
         /// <summary>
         /// Class' internal timestamp object
-        /// <seealso cref="IXVEVO.Cylaria.Messaging.Messages.TimeSync.Timestamp"/>
+        /// <seealso cref="IXVEVO.Cylaria.Messaging.Messages.Timestamp"/>
         /// </summary>
-        public TimeSync.Timestamp Timestamp { get; set; }
+        public Timestamp Timestamp { get; set; }
 
         /// <summary>
         /// The version of the message.
@@ -205,7 +205,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
             // affect the others.
             Left = new EyeSceneColors(new Color(0, 0, 0, 0), new Color(0, 0, 0, 0));
             Right = new EyeSceneColors(new Color(0, 0, 0, 0), new Color(0, 0, 0, 0));
-            Timestamp = new TimeSync.Timestamp();
+            Timestamp = new Timestamp();
             SensorInfo = new SensorInfo();
             MessageVersion = LatestMessageVersion;
         }
@@ -221,7 +221,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
             // as an empty value.
             Left = left;
             Right = right;
-            Timestamp = new TimeSync.Timestamp();
+            Timestamp = new Timestamp();
             SensorInfo = new SensorInfo();
             MessageVersion = LatestMessageVersion;
         }
@@ -238,7 +238,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
             return obj is SceneColor color &&
                    DataEquals(color) &&
                    EqualityComparer<SensorInfo>.Default.Equals(SensorInfo, color.SensorInfo) &&
-                   EqualityComparer<TimeSync.Timestamp>.Default.Equals(Timestamp, color.Timestamp) &&
+                   EqualityComparer<Timestamp>.Default.Equals(Timestamp, color.Timestamp) &&
                    MessageVersion.Equals(color.MessageVersion);
         }
 
@@ -267,7 +267,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
             hashCode = hashCode * -1521134295 + EqualityComparer<EyeSceneColors>.Default.GetHashCode(Left);
             hashCode = hashCode * -1521134295 + EqualityComparer<EyeSceneColors>.Default.GetHashCode(Right);
             hashCode = hashCode * -1521134295 + EqualityComparer<SensorInfo>.Default.GetHashCode(SensorInfo);
-            hashCode = hashCode * -1521134295 + EqualityComparer<TimeSync.Timestamp>.Default.GetHashCode(Timestamp);
+            hashCode = hashCode * -1521134295 + EqualityComparer<Timestamp>.Default.GetHashCode(Timestamp);
             return hashCode;
         }
 
@@ -308,7 +308,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         /// Class' internal timestamp object
         /// <seealso cref="Timestamp"/>
         /// </summary>
-        public TimeSync.Timestamp Timestamp { get; set; }
+        public Timestamp Timestamp { get; set; }
 
         /// <summary>
         /// Gets the type (signifier of the class type lower level protocol shuttles around) of message object this class represents.
@@ -330,7 +330,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         {
             // SensorInfo stays null here, as in the other frame types.
             Data = new List<SceneColor>();
-            Timestamp = new TimeSync.Timestamp();
+            Timestamp = new Timestamp();
             MessageVersion = LatestMessageVersion;
         }
 
@@ -345,7 +345,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
             // own sensor info.
             return obj is SceneColorFrame f &&
                    Data.SequenceEqual(f.Data) &&
-                   EqualityComparer<TimeSync.Timestamp>.Default.Equals(Timestamp, f.Timestamp) &&
+                   EqualityComparer<Timestamp>.Default.Equals(Timestamp, f.Timestamp) &&
                    MessageVersion.Equals(f.MessageVersion);
         }
 
