@@ -17,7 +17,7 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
             to.MessageType = from.MessageType;
             // The version travels as its string form and is parsed back by the
             // MessageVersionSemantic constructor on receipt.
-            to.VersionSemantic = from.VersionSemantic.ToString();
+            to.VersionSemantic = from.VersionSemantic?.ToString() ?? "";
 
             return to;
         }
