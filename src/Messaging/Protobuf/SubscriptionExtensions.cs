@@ -15,8 +15,8 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
             // message.
             to.SensorInfo = from.SensorInfo?.TransformType(); 
             to.MessageType = from.MessageType;
-            // The version travels as its string form and is parsed back by the
-            // MessageVersionSemantic constructor on receipt.
+            // The version travels as its string form, a missing one as an empty string, and is
+            // parsed back by the MessageVersionSemantic constructor on receipt.
             to.VersionSemantic = from.VersionSemantic?.ToString() ?? "";
 
             return to;
