@@ -123,9 +123,10 @@ namespace IXVEVO.Cylaria
                 SessionControlSignal signal = null;
                 // A missing reply, or a reply that is not a session control signal, reaches the
                 // handler as null. Every state that waits for a reply treats null as a failure.
+                // The reply is built by the channel it came on.
                 if (receivedMessage != null && receivedMessage.Header.MessageType == (uint)GliaMessageTypes.SESSION_CONTROL_SIGNAL)
                 {
-                    signal = m_sesssionChannel.Build<SessionControlSignal>(receivedMessage);
+                    signal = (m_hasDataChannelFinalized ? m_builtChannel : m_sesssionChannel).Build<SessionControlSignal>(receivedMessage);
                 }
 
                 HandleSignal(signal);

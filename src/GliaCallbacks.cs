@@ -79,15 +79,21 @@ namespace IXVEVO.Cylaria
                         m_handlers.TryGetValue(message.Header.MessageType, out cb);
 
                         // Callbacks run on the reader thread, so a slow handler delays every later
-                        // read.
-                        cb?.Invoke(message);
+                        // read. A callback, or its Build, that throws loses only this message.
+                        try
+                        {
+                            cb?.Invoke(message);
+                        }
+                        catch
+                        {
+                        }
                     }
                 }
             }
             catch
             {
-                // Any exception here is treated as a disconnect and ends the thread, including one
-                // thrown by a callback or by Build.
+                // Any other exception here, from the read or the Stop check, is treated as a
+                // disconnect and ends the thread.
                 OnDisconnected();
             }
         }

@@ -90,8 +90,9 @@ namespace IXVEVO.Cylaria
 
             if(version != null)
             {
-                // Perform the logical operation against the given version and the Semantic range
-                SemanticVersioning.Version vv = new SemanticVersioning.Version(version.Major, version.Minor, version.Build);
+                // Perform the logical operation against the given version and the Semantic range.
+                // A version with no patch part (Build is -1) counts as patch 0.
+                SemanticVersioning.Version vv = new SemanticVersioning.Version(version.Major, version.Minor, Math.Max(version.Build, 0));
                 satisified = VersionSemanticRange.IsSatisfied(vv);
             }
 

@@ -338,12 +338,17 @@ namespace IXVEVO.Cylaria.Messaging
             // Locally queued messages are returned first, without touching the transport.
             if (!m_injectedMessage.TryTake(out toReturn))
             {
+                // A worker's read that failed after its call had returned is thrown here.
+                Exception lateException = Interlocked.Exchange(ref m_receiveException, null);
+                if (lateException != null)
+                {
+                    throw lateException;
+                }
+
                 using (var receiverToken = new CancellationTokenSource())
                 {
                     using (var tokenSource = CancellationTokenSource.CreateLinkedTokenSource(cancellationToken, receiverToken.Token))
                     {
-                        Exception receiveException = null;
-
                         // The read runs on a worker so the wait below can end at the timeout while
                         // the read continues. A message the worker gets later stays in the queue
                         // for the next call.
@@ -366,9 +371,20 @@ namespace IXVEVO.Cylaria.Messaging
                                 catch (Exception ex)
                                 {
                                     // Record the failure and cancel the wait, so the caller gets
-                                    // this exception instead of blocking until the timeout.
-                                    receiveException = ex;
-                                    receiverToken.Cancel();
+                                    // this exception instead of blocking until the timeout. If
+                                    // the call has already returned, the next call gets it. A
+                                    // cancellation by the caller is the caller's own to see.
+                                    if (!cancellationToken.IsCancellationRequested)
+                                    {
+                                        m_receiveException = ex;
+                                    }
+                                    try
+                                    {
+                                        receiverToken.Cancel();
+                                    }
+                                    catch (ObjectDisposedException)
+                                    {
+                                    }
                                 }
                             },
                             cancellationToken);
@@ -384,6 +400,7 @@ namespace IXVEVO.Cylaria.Messaging
                         {
                             // When the wait ended because the worker failed, rethrow the worker's
                             // exception rather than the cancellation.
+                            Exception receiveException = Interlocked.Exchange(ref m_receiveException, null);
                             if (receiveException != null)
                             {
                                 throw receiveException;
@@ -446,6 +463,11 @@ namespace IXVEVO.Cylaria.Messaging
         /// we can do it here
         /// </summary>
         private BlockingCollection<TransportMessage> m_injectedMessage;
+
+        /// <summary>
+        /// A failed read, kept until a receive throws it.
+        /// </summary>
+        private Exception m_receiveException;
 
         private bool m_hasBeenDisposed = false;
 

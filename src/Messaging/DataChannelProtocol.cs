@@ -17,13 +17,22 @@ namespace IXVEVO.Cylaria.Messaging
         {
             OutboundTransport = new ZmqSocket<PairSocket>(outUri);
 
-            if (BaseZmqMonitoredSocket.canMonitorSocket(inUri))
+            try
             {
-                InboundTransport = new ZmqMonitoredInSocket(inUri);
+                if (BaseZmqMonitoredSocket.canMonitorSocket(inUri))
+                {
+                    InboundTransport = new ZmqMonitoredInSocket(inUri);
+                }
+                else
+                {
+                    InboundTransport = new ZmqSocket<PairSocket>(inUri);
+                }
             }
-            else
+            catch
             {
-                InboundTransport = new ZmqSocket<PairSocket>(inUri);
+                // No object is returned to dispose, so the outbound socket is closed here.
+                OutboundTransport.Close();
+                throw;
             }
 
             MessageFactory = new ProtobufMessageFactory(connectionId.ToString());

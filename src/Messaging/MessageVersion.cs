@@ -48,6 +48,6 @@ namespace IXVEVO.Cylaria.Messaging
             return EqualityComparer<string>.Default.GetHashCode(VersionString);
         }
 
-        public static Regex rx = new Regex(@"(^(0|[1-9]\d*)\.(0|[1-9]\d*)\.(0|[1-9]\d*)(?:-?:0|[1-9]\d*|\d*[a-zA-Z-][0-9a-zA-Z-]*)?$)", RegexOptions.Compiled | RegexOptions.ECMAScript);
+        public static Regex rx = new Regex(@"(^(0|[1-9]\d*)\.(0|[1-9]\d*)\.(0|[1-9]\d*)(?:-(?:0|[1-9]\d*|\d*[a-zA-Z-][0-9a-zA-Z-]*))?$)", RegexOptions.Compiled | RegexOptions.ECMAScript);
     }
 }

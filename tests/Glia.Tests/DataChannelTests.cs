@@ -4,6 +4,10 @@ using System.Threading.Tasks;
 
 using IXVEVO.Cylaria.Errors;
 using IXVEVO.Cylaria.Messaging.Messages;
+using IXVEVO.Cylaria.Messaging.Zmq;
+using IXVEVO.Cylaria.Stubs;
+using NetMQ;
+using NetMQ.Sockets;
 using Xunit;
 
 namespace IXVEVO.Cylaria.Tests
@@ -39,6 +43,28 @@ namespace IXVEVO.Cylaria.Tests
                 Assert.Null(pair.Client.Receive(100));
                 Assert.ThrowsAny<OperationCanceledException>(() => pair.Client.Receive(cancellation.Token));
             }
+        }
+
+        [Fact]
+        public void SocketReadsAgainAfterACancelledReadAndPassesOnAFailedRead()
+        {
+            int port = RuntimeStandIn.FreePort();
+            var socket = new ZmqSocket<PairSocket>($"@tcp://localhost:{port}");
+            using (var cancellation = new CancellationTokenSource(100))
+            {
+                Assert.ThrowsAny<OperationCanceledException>(() => socket.Receive(cancellation.Token));
+            }
+            var next = Task.Run(() => socket.Receive(100));
+            Assert.True(next.Wait(5000));
+            Assert.Null(next.Result);
+            socket.Close();
+
+            // A request socket must send before it reads.
+            var request = new ZmqSocket<RequestSocket>($"tcp://localhost:{port}");
+            var reading = Task.Run(() => request.Receive());
+            var error = Assert.Throws<AggregateException>(() => reading.Wait(5000));
+            Assert.IsType<FiniteStateMachineException>(error.InnerException);
+            request.Close();
         }
 
         [Fact]

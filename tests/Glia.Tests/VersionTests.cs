@@ -13,6 +13,7 @@ namespace IXVEVO.Cylaria.Tests
 
             Assert.True(range.IsSatisfied("1.1.0"));
             Assert.True(range.IsSatisfied(new Version(1, 9, 3)));
+            Assert.True(range.IsSatisfied("1.1"));
             Assert.False(range.IsSatisfied("2.0.0"));
             Assert.False(range.IsSatisfied("not a version"));
             Assert.Equal(new MessageVersionSemantic("^1.0.0"), new MessageVersionSemantic("^1.0.0"));

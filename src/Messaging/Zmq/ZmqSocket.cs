@@ -85,6 +85,8 @@ namespace IXVEVO.Cylaria.Messaging.Zmq
         private byte[] ReceiveHelper(int? timeout, CancellationToken ct)
         {
             byte[] toReturn = null;
+            // Set by this call's worker when its read fails while the call still waits.
+            Exception readException = null;
 
             IsConnectionValidOrThrow();
 
@@ -117,13 +119,18 @@ namespace IXVEVO.Cylaria.Messaging.Zmq
                         // ctsCanceledToken lets this call stop its own worker without cancelling
                         // the caller's token. m_cts stops workers on dispose.
                         using (var tokenSource = CancellationTokenSource.CreateLinkedTokenSource(ct, ctsCanceledToken.Token, m_cts.Token))
+                        using (var failedReadSource = CancellationTokenSource.CreateLinkedTokenSource(ct, ctsCanceledToken.Token))
                         {
-                            ReceiveHelperRecieveAsync(timeout, tokenSource.Token);
+                            ReceiveHelperRecieveAsync(timeout, tokenSource.Token, ex =>
+                            {
+                                readException = ex;
+                                ctsCanceledToken.Cancel();
+                            });
 
-                            // Waits on the caller's token only and returns null on timeout. A
-                            // worker that has already started reading keeps going, and a later
-                            // call serves its message.
-                            if (m_rxMsgQ.TryTake(out msg, timeout.HasValue ? timeout.Value : -1, ct))
+                            // Waits on the caller's token and on a failed read, and returns null
+                            // on timeout. A worker that has already started a timed read keeps
+                            // going, and a later call serves its message.
+                            if (m_rxMsgQ.TryTake(out msg, timeout.HasValue ? timeout.Value : -1, failedReadSource.Token))
                             {
                                 toReturn = msg.Data.ToArray();
 
@@ -139,15 +146,15 @@ namespace IXVEVO.Cylaria.Messaging.Zmq
             catch (Exception ex)
             {
                 // Any failure becomes TransportError when the socket is disposed. Other failures
-                // propagate.
+                // propagate, a failed read in place of the cancellation it caused.
                 IsConnectionValidOrThrow();
-                throw ex;
+                throw readException ?? ex;
             }
 
             return toReturn;
         }
 
-        private void ReceiveHelperRecieveAsync(int? timeout, CancellationToken ct)
+        private void ReceiveHelperRecieveAsync(int? timeout, CancellationToken ct, Action<Exception> onReadFailed)
         {
             Task.Run(
                 () =>
@@ -163,8 +170,6 @@ namespace IXVEVO.Cylaria.Messaging.Zmq
                                 var rxMsg = new Msg();
                                 rxMsg.InitEmpty();
                                 
-                                // The blocking Receive branch always yields a message, hence the
-                                // true default. Only TryReceive can report nothing.
                                 bool msgReceived = true;
                                 if(timeout.HasValue)
                                 {
@@ -172,7 +177,12 @@ namespace IXVEVO.Cylaria.Messaging.Zmq
                                 }
                                 else
                                 {
-                                    m_socket.Receive(ref rxMsg);
+                                    // Reads in slices until a message comes, so a cancelled call
+                                    // or a dispose ends the read and frees the lock.
+                                    do
+                                    {
+                                        msgReceived = m_socket.TryReceive(ref rxMsg, UntimedReadSlice);
+                                    } while (!msgReceived && !ct.IsCancellationRequested);
                                 }
 
                                 if (msgReceived)
@@ -187,10 +197,14 @@ namespace IXVEVO.Cylaria.Messaging.Zmq
                             }
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
-                        //Swallow - if this fails - we might have timed out or been cancelled.
-                        //in either case we don't need to do anything by bail out
+                        // Once the call has timed out or been cancelled there is nothing to do.
+                        // Otherwise the call still waits, and gets the failure.
+                        if (!ct.IsCancellationRequested)
+                        {
+                            onReadFailed(ex);
+                        }
                     }
                 },
                 ct);
@@ -233,7 +247,11 @@ namespace IXVEVO.Cylaria.Messaging.Zmq
                 {
                     // Dispose of managed resources.
                     m_cts.Cancel();
-                    m_socket.Dispose();
+                    // Waits for a worker still reading, so the socket is not disposed under it.
+                    lock (m_socketAccessLock)
+                    {
+                        m_socket.Dispose();
+                    }
                     m_rxMsgQ.Dispose();
 
                     m_hasBeenDisposed = true;
@@ -254,6 +272,7 @@ namespace IXVEVO.Cylaria.Messaging.Zmq
         #region protected/private members
 
         private readonly object m_socketAccessLock = new object();
+        private static readonly TimeSpan UntimedReadSlice = TimeSpan.FromMilliseconds(100);
 
         protected NetMQSocket m_socket;
         protected Msg m_sendMsg;
