@@ -161,6 +161,7 @@ namespace IXVEVO.Cylaria.Tests
         {
             if (obj is ISensorInfo withSensor)
             {
+                Assert.NotNull(withSensor.SensorInfo);
                 withSensor.SensorInfo = Sensor;
             }
             if (obj is IVersioned versioned)
@@ -170,22 +171,8 @@ namespace IXVEVO.Cylaria.Tests
 
             var back = RoundTrip(obj);
 
-            if (obj is SubscriptionAuth auth)
-            {
-                // SubscriptionAuth.Equals compares SubscriptionResultList by reference, so the fields that travel are compared instead.
-                var backAuth = back as SubscriptionAuth;
-                Assert.Equal(auth.ConnectionId, backAuth.ConnectionId);
-                Assert.Equal(auth.ClientExeFilePath, backAuth.ClientExeFilePath);
-                Assert.Equal(auth.ClientExeHash, backAuth.ClientExeHash);
-                Assert.Equal(auth.DigitalCertificate, backAuth.DigitalCertificate);
-                Assert.Equal(auth.SubscriptionResultList, backAuth.SubscriptionResultList);
-                Assert.Equal(auth.Status, backAuth.Status);
-                Assert.Equal(auth.Type, backAuth.Type);
-            }
-            else
-            {
-                Assert.Equal(obj, back);
-            }
+            Assert.Equal(obj, back);
+            Assert.Equal(obj.GetHashCode(), back.GetHashCode());
 
             // Fields that travel but that some Equals overrides leave out.
             if (obj is ISensorInfo sentSensor)

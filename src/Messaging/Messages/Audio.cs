@@ -142,9 +142,8 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         public override int GetHashCode()
         {
             var hashCode = 197398463;
-            // Uses the array's reference hash, not its contents. Two equal buffers in different
-            // arrays can give different hashes even when Equals returns true.
-            hashCode = hashCode * -1521134295 + Buffer.GetHashCode();
+            // Hashes the buffer's contents, as DataEquals compares them.
+            hashCode = hashCode * -1521134295 + Buffer.Aggregate(0, (h, b) => h * -1521134295 + b.GetHashCode());
 
             // A null format adds nothing, so it hashes the same as skipping this step.
             if (WaveFormatExtensibleIEC61937 != null)

@@ -53,8 +53,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         {
             // Data has a getter only, so callers fill this same list and cannot replace it.
             Data = new List<Audio>();
-            // SensorInfo is not set here and stays null, unlike the other message types. Hash or
-            // equality code that reads it must allow for null.
+            SensorInfo = new SensorInfo();
             WaveFormatExtensibleIEC61937 = null;
             Timestamp = new Timestamp();
             MessageVersion = LatestMessageVersion;
@@ -80,6 +79,18 @@ namespace IXVEVO.Cylaria.Messaging.Messages
               Data.SequenceEqual(other.Data) &&
               EqualityComparer<Timestamp>.Default.Equals(Timestamp, other.Timestamp) &&
               MessageVersion.Equals(other.MessageVersion);
+        }
+
+        /// <summary>
+        /// Gets the hash code.
+        /// </summary>
+        /// <returns>Hash code.</returns>
+        public override int GetHashCode()
+        {
+            var hashCode = 893524316;
+            hashCode = hashCode * -1521134295 + Data.Aggregate(0, (h, d) => h * -1521134295 + d.GetHashCode());
+            hashCode = hashCode * -1521134295 + EqualityComparer<Timestamp>.Default.GetHashCode(Timestamp);
+            return hashCode;
         }
 
         /// <summary>

@@ -148,10 +148,9 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         {
             CognitiveLoadInputFeature toCheck = obj as CognitiveLoadInputFeature;
 
-            // TargetModel is not compared, so the same features aimed at different models count as
-            // data-equal.
             return toCheck != null &&
                 DataState == toCheck.DataState &&
+                TargetModel == toCheck.TargetModel &&
                 Features.Equals(toCheck.Features) &&
                 EqualityComparer<Timestamp>.Default.Equals(StartDataCollectTime, toCheck.StartDataCollectTime) &&
                 EqualityComparer<Timestamp>.Default.Equals(EndDataCollectTime, toCheck.EndDataCollectTime);

@@ -34,8 +34,8 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         throw new ArgumentException("connectionName and uuid cannot be empty");
       }
 
-      // The regex is anchored only at the start, so a valid uuid followed by extra characters is
-      // still accepted.
+      // The regex is anchored at both ends, so a valid uuid followed by extra characters is
+      // refused.
       if (!UuidValidator.validateUuid(uuid))
       {
         throw new ArgumentException("invalidUuid");
@@ -194,7 +194,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
       /// <summary>
       /// Matches the hex 8-4-4-4-12 layout, accepting either letter case.
       /// </summary>
-      private static System.Text.RegularExpressions.Regex uuidRegex = new System.Text.RegularExpressions.Regex("^[a-fA-F0-9]{8}-[a-fA-F0-9]{4}-[a-fA-F0-9]{4}-[a-fA-F0-9]{4}-[a-fA-F0-9]{12}");
+      private static System.Text.RegularExpressions.Regex uuidRegex = new System.Text.RegularExpressions.Regex("^[a-fA-F0-9]{8}-[a-fA-F0-9]{4}-[a-fA-F0-9]{4}-[a-fA-F0-9]{4}-[a-fA-F0-9]{12}$");
 
       //! <summary>
       //! Static function to validate UUIDs passed in as strings.

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace IXVEVO.Cylaria.Messaging.Messages
 {
@@ -156,9 +157,9 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         public override int GetHashCode()
         {
             var hashCode = 1884218150;
-            // Dictionary.GetHashCode is based on the dictionary's reference, not its contents.
-            hashCode = hashCode * -1521134295 + BlendshapeValues.GetHashCode();
-            hashCode = hashCode * -1521134295 + MacroExpressionValues.GetHashCode();
+            // The entries are hashed in any order, as DataEquals looks them up by key.
+            hashCode = hashCode * -1521134295 + BlendshapeValues.Aggregate(0, (h, p) => h ^ HashCode.Combine(p.Key, p.Value));
+            hashCode = hashCode * -1521134295 + MacroExpressionValues.Aggregate(0, (h, p) => h ^ HashCode.Combine(p.Key, p.Value));
             hashCode = hashCode * -1521134295 + EqualityComparer<SensorInfo>.Default.GetHashCode(SensorInfo);
             hashCode = hashCode * -1521134295 + EqualityComparer<Timestamp>.Default.GetHashCode(Timestamp);
             return hashCode;
@@ -167,10 +168,10 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         /// <inheritdoc/>
         public override string ToString()
         {
-            // Dictionary.ToString prints the type name, not the values.
+            // Each entry prints as [key, value].
             return "Facial Expression: (" +
-                "blendshapes=" + BlendshapeValues?.ToString() + "; " +
-                "macroExpressions=" + MacroExpressionValues?.ToString() + ";" +
+                "blendshapes=" + string.Join(", ", BlendshapeValues) + "; " +
+                "macroExpressions=" + string.Join(", ", MacroExpressionValues) + ";" +
                 ")";
         }
     }

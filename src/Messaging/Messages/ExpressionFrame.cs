@@ -36,11 +36,12 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         public MessageVersion MessageVersion { get; set; }
 
         /// <summary>
-        /// SensorInfo is left null here, unlike in the single-sample types.
+        /// SensorInfo starts as a fresh default, as in the single-sample types.
         /// </summary>
         public ExpressionFrame()
         {
             Data = new List<Expression>();
+            SensorInfo = new SensorInfo();
             Timestamp = new Timestamp();
             MessageVersion = LatestMessageVersion;
         }
@@ -55,6 +56,15 @@ namespace IXVEVO.Cylaria.Messaging.Messages
             return other != null && Data.SequenceEqual(other.Data) && 
                 EqualityComparer<Timestamp>.Default.Equals(Timestamp, other.Timestamp) &&
                 MessageVersion.Equals(other.MessageVersion);
+        }
+
+        /// <inheritdoc/>
+        public override int GetHashCode()
+        {
+            var hashCode = -1807255430;
+            hashCode = hashCode * -1521134295 + Data.Aggregate(0, (h, d) => h * -1521134295 + d.GetHashCode());
+            hashCode = hashCode * -1521134295 + EqualityComparer<Timestamp>.Default.GetHashCode(Timestamp);
+            return hashCode;
         }
 
         /// <inheritdoc/>

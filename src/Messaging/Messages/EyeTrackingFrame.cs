@@ -35,11 +35,12 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         public MessageVersion MessageVersion { get; set; }
 
         /// <summary>
-        /// SensorInfo stays null in a new frame.
+        /// SensorInfo starts as a fresh default in a new frame.
         /// </summary>
         public EyeTrackingFrame()
         {
             Data = new List<EyeTracking>();
+            SensorInfo = new SensorInfo();
             Timestamp = new Timestamp();
             MessageVersion = LatestMessageVersion;
         }
@@ -54,6 +55,15 @@ namespace IXVEVO.Cylaria.Messaging.Messages
             return other != null && Data.SequenceEqual(other.Data) &&
                 EqualityComparer<Timestamp>.Default.Equals(Timestamp, other.Timestamp) &&
                 MessageVersion.Equals(other.MessageVersion);
+        }
+
+        /// <inheritdoc/>
+        public override int GetHashCode()
+        {
+            var hashCode = -705846291;
+            hashCode = hashCode * -1521134295 + Data.Aggregate(0, (h, d) => h * -1521134295 + d.GetHashCode());
+            hashCode = hashCode * -1521134295 + EqualityComparer<Timestamp>.Default.GetHashCode(Timestamp);
+            return hashCode;
         }
 
         /// <inheritdoc/>

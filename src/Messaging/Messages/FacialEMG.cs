@@ -62,8 +62,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         {
             StringBuilder sb = new StringBuilder();
 
-            // List.ToString prints the type name, not the values.
-            sb.AppendFormat("FacialEMG: (Values={0};)", EmgValues);
+            sb.AppendFormat("FacialEMG: (Values={0};)", string.Join(", ", EmgValues));
             return sb.ToString();
         }
 
@@ -76,6 +75,16 @@ namespace IXVEVO.Cylaria.Messaging.Messages
                 EqualityComparer<SensorInfo>.Default.Equals(SensorInfo, other.SensorInfo) &&
                 EqualityComparer<Timestamp>.Default.Equals(Timestamp, other.Timestamp) &&
                 MessageVersion.Equals(other.MessageVersion);
+        }
+
+        /// <inheritdoc/>
+        public override int GetHashCode()
+        {
+            var hashCode = -1967425173;
+            hashCode = hashCode * -1521134295 + EmgValues.Aggregate(0, (h, v) => h * -1521134295 + v.GetHashCode());
+            hashCode = hashCode * -1521134295 + EqualityComparer<SensorInfo>.Default.GetHashCode(SensorInfo);
+            hashCode = hashCode * -1521134295 + EqualityComparer<Timestamp>.Default.GetHashCode(Timestamp);
+            return hashCode;
         }
 
         /// <inheritdoc/>

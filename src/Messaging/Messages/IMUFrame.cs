@@ -51,9 +51,8 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         /// </summary>
         public IMUFrame()
         {
-            // SensorInfo is not set here and stays null until assigned; Equals copes with that
-            // through EqualityComparer, which accepts nulls.
             Data = new List<IMU>();
+            SensorInfo = new SensorInfo();
             Timestamp = new Timestamp();
             MessageVersion = LatestMessageVersion;
         }
@@ -72,6 +71,18 @@ namespace IXVEVO.Cylaria.Messaging.Messages
                    EqualityComparer<SensorInfo>.Default.Equals(SensorInfo, f.SensorInfo) &&
                    EqualityComparer<Timestamp>.Default.Equals(Timestamp, f.Timestamp) &&
                    MessageVersion.Equals(f.MessageVersion);
+        }
+
+        /// <summary>
+        /// Overrides the GetHashCode method on object.
+        /// </summary>
+        /// <returns>The hash code.</returns>
+        public override int GetHashCode()
+        {
+            var hashCode = -1422760398;
+            hashCode = hashCode * -1521134295 + Data.Aggregate(0, (h, d) => h * -1521134295 + d.GetHashCode());
+            hashCode = hashCode * -1521134295 + EqualityComparer<Timestamp>.Default.GetHashCode(Timestamp);
+            return hashCode;
         }
 
         /// <summary>

@@ -120,10 +120,8 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         public override int GetHashCode()
         {
             var hashCode = 136127742;
-            // This is the list's reference hash, not a hash of its contents, so two PPG objects
-            // that Equals calls equal can hash differently, for example when used in a dictionary
-            // or set.
-            hashCode = hashCode * -1521134295 + PpgValues.GetHashCode();
+            // The values are hashed in order, as DataEquals compares them.
+            hashCode = hashCode * -1521134295 + PpgValues.Aggregate(0, (h, v) => h * -1521134295 + v.GetHashCode());
             hashCode = hashCode * -1521134295 + EqualityComparer<SensorInfo>.Default.GetHashCode(SensorInfo);
             hashCode = hashCode * -1521134295 + EqualityComparer<Timestamp>.Default.GetHashCode(Timestamp);
             return hashCode;

@@ -55,9 +55,10 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         /// </summary>
         public PPGFrame()
         {
-            // SensorInfo is left null here. Data and LEDCurrents are get-only, so callers fill
-            // these lists rather than replace them.
+            // Data and LEDCurrents are get-only, so callers fill these lists rather than replace
+            // them.
             Data = new List<PPG>();
+            SensorInfo = new SensorInfo();
             Timestamp = new Timestamp();
             LEDCurrents = new List<uint>();
             MessageVersion = LatestMessageVersion;
@@ -77,6 +78,19 @@ namespace IXVEVO.Cylaria.Messaging.Messages
                    LEDCurrents.SequenceEqual(f.LEDCurrents) &&
                    EqualityComparer<Timestamp>.Default.Equals(Timestamp, f.Timestamp) &&
                    MessageVersion.Equals(f.MessageVersion);
+        }
+
+        /// <summary>
+        /// Overrides the GetHashCode method on object.
+        /// </summary>
+        /// <returns>The hash code.</returns>
+        public override int GetHashCode()
+        {
+            var hashCode = -375712884;
+            hashCode = hashCode * -1521134295 + Data.Aggregate(0, (h, d) => h * -1521134295 + d.GetHashCode());
+            hashCode = hashCode * -1521134295 + LEDCurrents.Aggregate(0, (h, c) => h * -1521134295 + c.GetHashCode());
+            hashCode = hashCode * -1521134295 + EqualityComparer<Timestamp>.Default.GetHashCode(Timestamp);
+            return hashCode;
         }
 
         /// <summary>

@@ -328,8 +328,8 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         /// </summary>
         public SceneColorFrame()
         {
-            // SensorInfo stays null here, as in the other frame types.
             Data = new List<SceneColor>();
+            SensorInfo = new SensorInfo();
             Timestamp = new Timestamp();
             MessageVersion = LatestMessageVersion;
         }
@@ -347,6 +347,18 @@ namespace IXVEVO.Cylaria.Messaging.Messages
                    Data.SequenceEqual(f.Data) &&
                    EqualityComparer<Timestamp>.Default.Equals(Timestamp, f.Timestamp) &&
                    MessageVersion.Equals(f.MessageVersion);
+        }
+
+        /// <summary>
+        /// Overrides the GetHashCode method on object.
+        /// </summary>
+        /// <returns>The hash code.</returns>
+        public override int GetHashCode()
+        {
+            var hashCode = 1098425637;
+            hashCode = hashCode * -1521134295 + Data.Aggregate(0, (h, d) => h * -1521134295 + d.GetHashCode());
+            hashCode = hashCode * -1521134295 + EqualityComparer<Timestamp>.Default.GetHashCode(Timestamp);
+            return hashCode;
         }
 
         /// <summary>

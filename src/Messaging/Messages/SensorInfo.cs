@@ -85,15 +85,13 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         /// <returns>A copy this instance as an object.</returns>
         public object Clone()
         {
-            // The object initializer sets Location after the parameterless constructor has already
-            // created an empty DeviceID.
+            // DeviceID is reset to null, so a null one stays null in the copy.
             var copy = new SensorInfo
             {
+                DeviceID = null,
                 Location = Location
             };
 
-            // When DeviceID is null, the copy keeps the fresh empty DeviceID from the constructor
-            // rather than null, so the clone can compare unequal to its source.
             if (DeviceID != null)
             {
                 copy.DeviceID = DeviceID.Clone() as SensorDeviceId;

@@ -174,8 +174,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
 
         /// <summary>
         /// MessageVersion is left out of the hash. That is allowed, since equal objects still hash
-        /// alike, but the list is hashed by reference while Equals compares contents, so two equal
-        /// signals holding different list instances can hash differently.
+        /// alike; the list is hashed by its contents, in order, as Equals compares it.
         /// </summary>
         public override int GetHashCode()
         {
@@ -188,7 +187,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(ConnectionId);
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(ReasonForRejection);
             hashCode = hashCode * -1521134295 + EqualityComparer<SessionLicense>.Default.GetHashCode(SessionLicense);
-            hashCode = hashCode * -1521134295 + EqualityComparer<List<uint>>.Default.GetHashCode(HandShakeVersions);
+            hashCode = hashCode * -1521134295 + (HandShakeVersions?.Aggregate(0, (h, v) => h * -1521134295 + v.GetHashCode()) ?? 0);
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(EndpointAbiVersion);
 
             return hashCode;

@@ -51,13 +51,12 @@ namespace IXVEVO.Cylaria.Messaging.Messages
                 return false;
             }
 
-            // The result list is compared by reference, so two auths holding equal but separate
-            // lists are unequal.
+            // The result list is compared by value through SubscriptionResultList.Equals.
             return ConnectionId == item.ConnectionId
                    && ClientExeFilePath == item.ClientExeFilePath
                    && ClientExeHash == item.ClientExeHash
                    && DigitalCertificate == item.DigitalCertificate
-                   && ReferenceEquals(SubscriptionResultList, item.SubscriptionResultList)
+                   && object.Equals(SubscriptionResultList, item.SubscriptionResultList)
                    && Status == item.Status
                    && Type == item.Type
                    && MessageVersion.Equals(item.MessageVersion);

@@ -58,6 +58,11 @@ namespace IXVEVO.Cylaria.Messaging.Messages
             return Subscriptions.SequenceEqual(item.Subscriptions) && MessageVersion.Equals(item.MessageVersion);
         }
 
+        public override int GetHashCode()
+        {
+            return Subscriptions.Aggregate(0, (h, s) => h * -1521134295 + s.GetHashCode());
+        }
+
         public override string ToString()
         {
             var str = new StringBuilder();
@@ -66,9 +71,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
 
             foreach (var sub in Subscriptions)
             {
-                // Each entry is used as a format string, so braces in a subscription's text would
-                // make AppendFormat throw.
-                str.AppendFormat(sub.ToString());
+                str.Append(sub.ToString());
                 str.AppendFormat(Environment.NewLine);
             }
 

@@ -43,6 +43,11 @@ namespace IXVEVO.Cylaria.Messaging.Messages
                    && MessageVersion.Equals(item.MessageVersion);
         }
 
+        public override int GetHashCode()
+        {
+            return SubscriptionResults.Aggregate(0, (h, r) => h * -1521134295 + r.GetHashCode());
+        }
+
         public override string ToString()
         {
             var str = new StringBuilder();
@@ -52,8 +57,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
 
             foreach (var r in SubscriptionResults)
             {
-                // Result text is used as a format string, so braces in it would throw.
-                str.AppendFormat(r.ToString());
+                str.Append(r.ToString());
                 str.AppendFormat(Environment.NewLine);
             }
 

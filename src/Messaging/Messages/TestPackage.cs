@@ -46,5 +46,10 @@ namespace IXVEVO.Cylaria.Messaging.Messages
             bool flag = Collection.SequenceEqual(item.Collection);
             return flag && MessageVersion.Equals(item.MessageVersion);
         }
+
+        public override int GetHashCode()
+        {
+            return Collection.Aggregate(0, (h, v) => h * -1521134295 + v.GetHashCode());
+        }
     }
 }
