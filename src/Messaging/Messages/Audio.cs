@@ -143,7 +143,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         {
             var hashCode = 197398463;
             // Hashes the buffer's contents, as DataEquals compares them.
-            hashCode = hashCode * -1521134295 + Buffer.Aggregate(0, (h, b) => h * -1521134295 + b.GetHashCode());
+            hashCode = hashCode * -1521134295 + SequenceHash.Of(Buffer);
 
             // A null format adds nothing, so it hashes the same as skipping this step.
             if (WaveFormatExtensibleIEC61937 != null)

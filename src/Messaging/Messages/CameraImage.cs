@@ -222,7 +222,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
             hashCode = hashCode * -1521134295 + EqualityComparer<Timestamp>.Default.GetHashCode(Timestamp);
             hashCode = hashCode * -1521134295 + Format.GetHashCode();
             // Hashes the pixel bytes, as DataEquals compares them; a null array adds 0.
-            hashCode = hashCode * -1521134295 + (ImageData?.Aggregate(0, (h, b) => h * -1521134295 + b.GetHashCode()) ?? 0);
+            hashCode = hashCode * -1521134295 + SequenceHash.Of(ImageData);
             hashCode = hashCode * -1521134295 + Width.GetHashCode();
             hashCode = hashCode * -1521134295 + Height.GetHashCode();
             hashCode = hashCode * -1521134295 + FrameNumber.GetHashCode();

@@ -62,7 +62,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         public override int GetHashCode()
         {
             var hashCode = -1807255430;
-            hashCode = hashCode * -1521134295 + Data.Aggregate(0, (h, d) => h * -1521134295 + d.GetHashCode());
+            hashCode = hashCode * -1521134295 + SequenceHash.Of(Data);
             hashCode = hashCode * -1521134295 + EqualityComparer<Timestamp>.Default.GetHashCode(Timestamp);
             return hashCode;
         }

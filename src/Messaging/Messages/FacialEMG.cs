@@ -81,7 +81,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         public override int GetHashCode()
         {
             var hashCode = -1967425173;
-            hashCode = hashCode * -1521134295 + EmgValues.Aggregate(0, (h, v) => h * -1521134295 + v.GetHashCode());
+            hashCode = hashCode * -1521134295 + SequenceHash.Of(EmgValues);
             hashCode = hashCode * -1521134295 + EqualityComparer<SensorInfo>.Default.GetHashCode(SensorInfo);
             hashCode = hashCode * -1521134295 + EqualityComparer<Timestamp>.Default.GetHashCode(Timestamp);
             return hashCode;

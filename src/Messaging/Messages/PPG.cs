@@ -121,7 +121,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         {
             var hashCode = 136127742;
             // The values are hashed in order, as DataEquals compares them.
-            hashCode = hashCode * -1521134295 + PpgValues.Aggregate(0, (h, v) => h * -1521134295 + v.GetHashCode());
+            hashCode = hashCode * -1521134295 + SequenceHash.Of(PpgValues);
             hashCode = hashCode * -1521134295 + EqualityComparer<SensorInfo>.Default.GetHashCode(SensorInfo);
             hashCode = hashCode * -1521134295 + EqualityComparer<Timestamp>.Default.GetHashCode(Timestamp);
             return hashCode;

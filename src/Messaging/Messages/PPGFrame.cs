@@ -87,8 +87,8 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         public override int GetHashCode()
         {
             var hashCode = -375712884;
-            hashCode = hashCode * -1521134295 + Data.Aggregate(0, (h, d) => h * -1521134295 + d.GetHashCode());
-            hashCode = hashCode * -1521134295 + LEDCurrents.Aggregate(0, (h, c) => h * -1521134295 + c.GetHashCode());
+            hashCode = hashCode * -1521134295 + SequenceHash.Of(Data);
+            hashCode = hashCode * -1521134295 + SequenceHash.Of(LEDCurrents);
             hashCode = hashCode * -1521134295 + EqualityComparer<Timestamp>.Default.GetHashCode(Timestamp);
             return hashCode;
         }

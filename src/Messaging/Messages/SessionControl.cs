@@ -187,7 +187,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(ConnectionId);
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(ReasonForRejection);
             hashCode = hashCode * -1521134295 + EqualityComparer<SessionLicense>.Default.GetHashCode(SessionLicense);
-            hashCode = hashCode * -1521134295 + (HandShakeVersions?.Aggregate(0, (h, v) => h * -1521134295 + v.GetHashCode()) ?? 0);
+            hashCode = hashCode * -1521134295 + SequenceHash.Of(HandShakeVersions);
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(EndpointAbiVersion);
 
             return hashCode;

@@ -60,7 +60,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
 
         public override int GetHashCode()
         {
-            return Subscriptions.Aggregate(0, (h, s) => h * -1521134295 + s.GetHashCode());
+            return SequenceHash.Of(Subscriptions);
         }
 
         public override string ToString()

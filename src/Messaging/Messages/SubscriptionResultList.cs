@@ -45,7 +45,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
 
         public override int GetHashCode()
         {
-            return SubscriptionResults.Aggregate(0, (h, r) => h * -1521134295 + r.GetHashCode());
+            return SequenceHash.Of(SubscriptionResults);
         }
 
         public override string ToString()

@@ -49,7 +49,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
 
         public override int GetHashCode()
         {
-            return Collection.Aggregate(0, (h, v) => h * -1521134295 + v.GetHashCode());
+            return SequenceHash.Of(Collection);
         }
     }
 }

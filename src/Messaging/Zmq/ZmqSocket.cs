@@ -170,7 +170,7 @@ namespace IXVEVO.Cylaria.Messaging.Zmq
                                 var rxMsg = new Msg();
                                 rxMsg.InitEmpty();
                                 
-                                bool msgReceived = true;
+                                bool msgReceived;
                                 if(timeout.HasValue)
                                 {
                                     msgReceived = m_socket.TryReceive(ref rxMsg,TimeSpan.FromMilliseconds(timeout.Value));
