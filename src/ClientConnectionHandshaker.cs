@@ -50,7 +50,7 @@ namespace IXVEVO.Cylaria
         /// and passes null to the current state's handler.
         /// </summary>
         SessionControlSignal m_nextMessage;
-        Channel m_sesssionChannel;
+        Channel m_sessionChannel;
         Channel m_builtChannel;
         DataChannelProtocol m_protocol;
 
@@ -71,13 +71,13 @@ namespace IXVEVO.Cylaria
         public ClientConnectionHandshaker(ConnectionContext connectionContext, Channel session)
         {
             m_connContext = connectionContext;
-            m_sesssionChannel = session;
+            m_sessionChannel = session;
 
             // Create the initial message
             m_nextMessage = new SessionControlSignal(m_connContext,
                     SessionControlSignal.SessionControlSignalType.Connect,
                     GliaConstants.CYLARIAAPP_SUPPORT_HANDSHAKE_VERSIONS,
-                    "1.1.0");
+                    GliaConstants.ABI_VERSION_1_1_0);
 
             m_stateToHandler.Add(HandshakeState.WaitForAccept, WaitForAccept_Handler);
             m_stateToHandler.Add(HandshakeState.WaitForFinalize, WaitForFinalize_Handler);
@@ -88,11 +88,11 @@ namespace IXVEVO.Cylaria
 
             // Timeouts are in milliseconds and must fit in a ushort (at most 65535). The licence
             // state is given 40000 ms.
-            m_stateToTimeout.Add(HandshakeState.WaitForAccept, 5000);
-            m_stateToTimeout.Add(HandshakeState.WaitForFinalize, 5000);
+            m_stateToTimeout.Add(HandshakeState.WaitForAccept, GliaConstants.DEFAULT_TCP_TIMEOUT);
+            m_stateToTimeout.Add(HandshakeState.WaitForFinalize, GliaConstants.DEFAULT_TCP_TIMEOUT);
             m_stateToTimeout.Add(HandshakeState.WaitForLicense, 40000);
-            m_stateToTimeout.Add(HandshakeState.WaitForDataReady, 5000);
-            m_stateToTimeout.Add(HandshakeState.HandshakeComplete, 5000);
+            m_stateToTimeout.Add(HandshakeState.WaitForDataReady, GliaConstants.DEFAULT_TCP_TIMEOUT);
+            m_stateToTimeout.Add(HandshakeState.HandshakeComplete, GliaConstants.DEFAULT_TCP_TIMEOUT);
         }
 
         /// <summary>
@@ -109,10 +109,10 @@ namespace IXVEVO.Cylaria
 
                 if (!m_hasDataChannelFinalized)
                 {
-                    m_sesssionChannel.Send(toSend);
+                    m_sessionChannel.Send(toSend);
                     // The timeout is read for the current state, before the handler moves to the
                     // next one.
-                    receivedMessage = m_sesssionChannel.Receive(getTimeOut());
+                    receivedMessage = m_sessionChannel.Receive(getTimeOut());
                 }
                 else
                 {
@@ -126,7 +126,7 @@ namespace IXVEVO.Cylaria
                 // The reply is built by the channel it came on.
                 if (receivedMessage != null && receivedMessage.Header.MessageType == (uint)GliaMessageTypes.SESSION_CONTROL_SIGNAL)
                 {
-                    signal = (m_hasDataChannelFinalized ? m_builtChannel : m_sesssionChannel).Build<SessionControlSignal>(receivedMessage);
+                    signal = (m_hasDataChannelFinalized ? m_builtChannel : m_sessionChannel).Build<SessionControlSignal>(receivedMessage);
                 }
 
                 HandleSignal(signal);
@@ -149,9 +149,9 @@ namespace IXVEVO.Cylaria
 
             // Clearing the field hands ownership to the caller. Dispose then leaves the returned
             // channel open, and a second call throws because IsChannelBuilt becomes false.
-            Channel tmp = m_builtChannel;
+            Channel builtChannel = m_builtChannel;
             m_builtChannel = null;
-            return tmp;
+            return builtChannel;
         }
         #endregion
 
@@ -169,7 +169,7 @@ namespace IXVEVO.Cylaria
             }
 
             // An endpoint that reports no ABI version is treated as 1.0.0.
-            string endpointProtocolVersion = "1.0.0";
+            string endpointProtocolVersion = GliaConstants.LEGACY_ABI_VERSION_1_0_0;
             if (!String.IsNullOrEmpty(signal.EndpointAbiVersion))
             {
                 endpointProtocolVersion = signal.EndpointAbiVersion;
@@ -191,7 +191,7 @@ namespace IXVEVO.Cylaria
 
             SessionControlSignal toReturn = new SessionControlSignal(m_connContext,
                     SessionControlSignal.SessionControlSignalType.ClientReady,
-                    new List<uint>(), "0.0.0");
+                    new List<uint>(), GliaConstants.ABI_INVALID_VERSION);
 
             m_currentState = HandshakeState.WaitForFinalize;
 
@@ -271,8 +271,8 @@ namespace IXVEVO.Cylaria
                 }
                 else if (message.Header.MessageType == (uint)GliaMessageTypes.MODULE_SIGNAL)
                 {
-                    var cerSig = m_builtChannel.Build<ModuleControlSignal>(message);
-                    if (cerSig.Signal == ModuleControlSignal.ModuleControlSignalType.Ready)
+                    var moduleSignal = m_builtChannel.Build<ModuleControlSignal>(message);
+                    if (moduleSignal.Signal == ModuleControlSignal.ModuleControlSignalType.Ready)
                     {
                         // we're done!
                         signalWaitTimer.Stop();
@@ -308,9 +308,9 @@ namespace IXVEVO.Cylaria
         /// <returns>The next message the handshaker wants to send or null if no message needs to be sent</returns>
         private SessionControlSignal GetNextMessage()
         {
-            SessionControlSignal tmp = m_nextMessage;
+            SessionControlSignal nextMessage = m_nextMessage;
             m_nextMessage = null;
-            return tmp;
+            return nextMessage;
         }
 
         private void HandleSignal(SessionControlSignal signal)

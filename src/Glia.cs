@@ -25,7 +25,7 @@ namespace IXVEVO.Cylaria
             get
             {
                 // This port is used off Windows, or when the registry key or value is absent.
-                ushort port = 13352;
+                ushort port = GliaConstants.DEFAULT_RUNTIME_PORT;
 
                 if (RuntimeInformation.IsOSPlatform(OSPlatform.Windows))
                 {

@@ -16,7 +16,7 @@ namespace IXVEVO.Cylaria
     public class GliaCallbacks
     {
         // Thread States
-        private Thread handler;
+        private Thread m_readerThread;
         private volatile bool m_shouldThreadContinue;
 
         // Pass in immediately
@@ -36,8 +36,8 @@ namespace IXVEVO.Cylaria
             m_handlers = new ConcurrentDictionary<uint, Action<ITransportMessage>>();
             m_disconnectHandler = disconnectHandler;
 
-            handler = new Thread(threadFunction);
-            handler.Start();
+            m_readerThread = new Thread(threadFunction);
+            m_readerThread.Start();
         }
 
         /// <summary>
@@ -52,7 +52,7 @@ namespace IXVEVO.Cylaria
         public void Stop()
         {
             m_shouldThreadContinue = false;
-            handler.Join();
+            m_readerThread.Join();
         }
 
         private void readChannel()
@@ -75,14 +75,14 @@ namespace IXVEVO.Cylaria
                     }
                     else
                     {
-                        Action<ITransportMessage> cb = null;
-                        m_handlers.TryGetValue(message.Header.MessageType, out cb);
+                        Action<ITransportMessage> callback = null;
+                        m_handlers.TryGetValue(message.Header.MessageType, out callback);
 
                         // Callbacks run on the reader thread, so a slow handler delays every later
                         // read. A callback, or its Build, that throws loses only this message.
                         try
                         {
-                            cb?.Invoke(message);
+                            callback?.Invoke(message);
                         }
                         catch
                         {
@@ -110,7 +110,7 @@ namespace IXVEVO.Cylaria
         /// Register a callback for a message type (will overwrite previous callback)
         /// </summary>
         /// <typeparam name="T">IDomainType of the message you are registering with</typeparam>
-        /// <param name="messageType">The message type you are registering for (e.g. Eye Tracking -> HP_CYLARIA_MESSAGE_EYETRACKING)</param>
+        /// <param name="messageType">The message type you are registering for (e.g. Eye Tracking -> MessageTypes.ABI_MESSAGE_EYE_TRACKING)</param>
         /// <param name="handler">Handler for the registered message type</param>
         public void RegisterCallback<T>(uint messageType, Action<T> handler) where T : IDomainType
         {
@@ -121,8 +121,7 @@ namespace IXVEVO.Cylaria
             }
             Action<ITransportMessage> wrapper = (msg) =>
             {
-                var outMsg = m_connection.Build<T>(msg);
-                handler(outMsg);
+                handler(m_connection.Build<T>(msg));
             };
 
             // An existing handler for the same type is replaced.
@@ -131,8 +130,7 @@ namespace IXVEVO.Cylaria
 
         public void RemoveCallback(uint messageType)
         {
-            Action<ITransportMessage> temp;
-            m_handlers.TryRemove(messageType, out temp);
+            m_handlers.TryRemove(messageType, out _);
         }
 
         private void OnDisconnected()

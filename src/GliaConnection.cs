@@ -70,13 +70,13 @@ namespace IXVEVO.Cylaria
         }
         #endregion
 
-        #region INetworkConnection Methods
+        #region IGliaConnection Methods
         protected void Connect(ConnectionContext connectionContext)
         {
             // Connect and build the session channel
             using (SessionRequestProtocol protocol = new SessionRequestProtocol(new UriBuilder("tcp", "localhost", connectionContext.ServicePort).ToString()))
             {
-                using (Channel session = new Channel(protocol, "0.0.0"))
+                using (Channel session = new Channel(protocol, GliaConstants.ABI_INVALID_VERSION))
                 {
                     // Handshake to try and start a connection
                     using (ClientConnectionHandshaker handshaker = new ClientConnectionHandshaker(connectionContext, session))
@@ -147,8 +147,7 @@ namespace IXVEVO.Cylaria
             {
                 return;
             }
-            var controlSignal = new ModuleControlSignal(ModuleControlSignal.ModuleControlSignalType.Stop);
-            DataChannel.Send(controlSignal);
+            DataChannel.Send(new ModuleControlSignal(ModuleControlSignal.ModuleControlSignalType.Stop));
         }
         #endregion
 

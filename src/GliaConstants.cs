@@ -47,11 +47,11 @@ namespace IXVEVO.Cylaria
         public const string ABI_VERSION_1_2_0                           = "1.2.0";
 
         /// <summary>
-        /// Lists all the supported versions of Glia handshakes between OmnicepApp and OmnicepRuntime
+        /// Lists all the supported versions of Glia handshakes between a Cylaria application and the Cylaria Runtime
         /// </summary>
         public static readonly List<UInt32> CYLARIAAPP_SUPPORT_HANDSHAKE_VERSIONS = new List<UInt32> { 1u };
         /// <summary>
-        /// Lists all the supported versions of Glia abi with OmnicepRuntime
+        /// Lists all the supported versions of Glia abi with the Cylaria Runtime
         /// </summary>
         public static readonly List<string> ABI_VERSIONS                           = new List<string>() { LEGACY_ABI_VERSION_1_0_0, ABI_VERSION_1_1_0, ABI_VERSION_1_2_0 };
         /// <summary>

@@ -13,7 +13,7 @@ namespace IXVEVO.Cylaria
     public class GliaLastValueCache
     {
         // Thread States
-        private Thread handler;
+        private Thread m_readerThread;
         private volatile bool m_shouldThreadContinue;
 
         // Other member vars
@@ -26,8 +26,8 @@ namespace IXVEVO.Cylaria
             m_lastValues = new System.Collections.Concurrent.ConcurrentDictionary<uint, ITransportMessage>();
             m_shouldThreadContinue = true;
 
-            handler = new Thread(threadFunction);
-            handler.Start();
+            m_readerThread = new Thread(threadFunction);
+            m_readerThread.Start();
         }
 
         ~GliaLastValueCache()
@@ -41,7 +41,7 @@ namespace IXVEVO.Cylaria
         public void Stop()
         {
             m_shouldThreadContinue = false;
-            handler.Join();
+            m_readerThread.Join();
         }
 
         private void readChannel()
@@ -93,18 +93,18 @@ namespace IXVEVO.Cylaria
 
         private T BuildAndCopyMessage<T>(uint key) where T : IDomainType
         {
-            ITransportMessage tmp = null;
+            ITransportMessage lastMessage = null;
 
             // Entries are only added or replaced, never removed, so the indexer after ContainsKey
             // does not throw.
             if (m_lastValues.ContainsKey(key))
             {
-                tmp = m_lastValues[key];
+                lastMessage = m_lastValues[key];
             }
 
             // Returns default (null) until a message of this type arrives. The stored message is
             // built again on every call.
-            return tmp == null ? default(T) : m_connection.Build<T>(tmp);
+            return lastMessage == null ? default(T) : m_connection.Build<T>(lastMessage);
         }
 
         private T GetLast<T>(uint messageType) where T : IDomainType

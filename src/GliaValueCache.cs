@@ -17,7 +17,7 @@ namespace IXVEVO.Cylaria
         /// One background reader thread runs per cache. It starts in the constructor and ends when
         /// Stop is called or when a receive fails.
         /// </summary>
-        private Thread handler;
+        private Thread m_readerThread;
         /// <summary>
         /// A concurrent queue is used because the reader thread enqueues while callers of GetNext
         /// dequeue on other threads.
@@ -41,8 +41,8 @@ namespace IXVEVO.Cylaria
             m_shouldThreadContinue = true;
             // The thread starts as soon as the cache is constructed, so messages may be queued
             // before the caller first asks for one.
-            handler = new System.Threading.Thread(new ThreadStart(threadFunction));
-            handler.Start();
+            m_readerThread = new System.Threading.Thread(new ThreadStart(threadFunction));
+            m_readerThread.Start();
         }
         /// <summary>
         /// Stops the cache and waits for an acknowledgement.
@@ -52,7 +52,7 @@ namespace IXVEVO.Cylaria
             m_shouldThreadContinue = false;
             // Join can block for up to one receive timeout (100) while the last readChannel call
             // returns.
-            handler.Join();
+            m_readerThread.Join();
         }
         /// <summary>
         /// Reads the glia message and stuffs it in a Queue to be retrieved.

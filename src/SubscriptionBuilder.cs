@@ -19,17 +19,16 @@ namespace IXVEVO.Cylaria
         public void Add(uint messageType, string id, string subid, string location, MessageVersionSemantic versionSemantic)
         {
             // The second constructor argument is always empty for subscriptions added here.
-            var sub = new Subscription(messageType, "", id, subid, location, versionSemantic);
-            subs.Subscriptions.Add(sub);
+            subs.Subscriptions.Add(new Subscription(messageType, "", id, subid, location, versionSemantic));
         }
 
         public SubscriptionList Build()
         {
             // Swap in a fresh list so later Add calls never change a list that was already
             // returned.
-            var rv = subs;
+            var builtList = subs;
             subs = new SubscriptionList();
-            return rv;
+            return builtList;
         }
 
         /// <summary>
@@ -40,27 +39,27 @@ namespace IXVEVO.Cylaria
         {
             var protoSubs = new SubscriptionList();
 
-            if (version == "1.0.0")
+            if (version == GliaConstants.LEGACY_ABI_VERSION_1_0_0)
             {
                 protoSubs.MessageVersion = new IXVEVO.Cylaria.Messaging.MessageVersion("1.0.0");
 
                 var messages = new List<uint>();
-                messages.Add(3u);
-                messages.Add(9u);
-                messages.Add(16u);
-                messages.Add(18u);
-                messages.Add(21u);
-                messages.Add(22u);
-                messages.Add(26u);
-                messages.Add(27u);
-                messages.Add(28u);
-                messages.Add(29u);
-                messages.Add(30u);
-                messages.Add(32u);
-                messages.Add(36u);
-                messages.Add(37u);
-                messages.Add(38u);
-                messages.Add(39u);
+                messages.Add(MessageTypes.ABI_MESSAGE_HEART_RATE);
+                messages.Add(MessageTypes.ABI_MESSAGE_EYE_TRACKING);
+                messages.Add(MessageTypes.ABI_MESSAGE_BYTE_MESSAGE);
+                messages.Add(MessageTypes.ABI_MESSAGE_PPG_FRAME);
+                messages.Add(MessageTypes.ABI_MESSAGE_COGNITIVE_LOAD);
+                messages.Add(MessageTypes.ABI_MESSAGE_COGNITIVE_LOAD_INPUT_FEATURE);
+                messages.Add(MessageTypes.ABI_MESSAGE_FACIAL_EMG);
+                messages.Add(MessageTypes.ABI_MESSAGE_FACIAL_EMG_FRAME);
+                messages.Add(MessageTypes.ABI_MESSAGE_VSYNC);
+                messages.Add(MessageTypes.ABI_MESSAGE_SCENE_COLOR);
+                messages.Add(MessageTypes.ABI_MESSAGE_SCENE_COLOR_FRAME);
+                messages.Add(MessageTypes.ABI_MESSAGE_DATA_VAULT_RESULT);
+                messages.Add(MessageTypes.ABI_MESSAGE_HEART_RATE_VARIABILITY);
+                messages.Add(MessageTypes.ABI_MESSAGE_CAMERA_IMAGE);
+                messages.Add(MessageTypes.ABI_MESSAGE_IMU);
+                messages.Add(MessageTypes.ABI_MESSAGE_IMU_FRAME);
 
                 // The version equals "1.0.0" at this point, so this constructor cannot throw.
                 var ver = new IXVEVO.Cylaria.Messaging.MessageVersion(version);

@@ -26,7 +26,7 @@ namespace IXVEVO.Cylaria.Messaging
                 m_protocol = protocol;
             }
 
-            public Channel Build(string abiVersion = "0.0.0")
+            public Channel Build(string abiVersion = GliaConstants.ABI_INVALID_VERSION)
             {
                 // Both facades and the built channel share this single factory instance.
                 var factory = m_protocol.MessageFactory;
@@ -61,7 +61,7 @@ namespace IXVEVO.Cylaria.Messaging
             private bool m_isAlreadyDisposed = false;
         }
 
-        public Channel(InboundFacade inbound, OutboundFacade outbound, IMessageFactory messageFactory, string abiVersion = "0.0.0")
+        public Channel(InboundFacade inbound, OutboundFacade outbound, IMessageFactory messageFactory, string abiVersion = GliaConstants.ABI_INVALID_VERSION)
         {
             m_inboundFacade = inbound;
             m_outboundFacade = outbound;
@@ -77,7 +77,7 @@ namespace IXVEVO.Cylaria.Messaging
         /// This overload does not keep the protocol, so disposing the channel closes its transports
         /// but not the protocol object.
         /// </summary>
-        public Channel(IChannelProtocol protocol, string abiVersion = "0.0.0") : this(
+        public Channel(IChannelProtocol protocol, string abiVersion = GliaConstants.ABI_INVALID_VERSION) : this(
             new InboundFacade(protocol.InboundTransport, protocol.MessageFactory),
             new OutboundFacade(protocol.OutboundTransport, protocol.MessageFactory),
             protocol.MessageFactory,
@@ -94,7 +94,7 @@ namespace IXVEVO.Cylaria.Messaging
         private bool IsMessageTypeForAbi(uint messageType)
         {
             const uint v1MaxMessageID = 39;
-            const string v1VersionStr = "1.0.0";
+            const string v1VersionStr = GliaConstants.LEGACY_ABI_VERSION_1_0_0;
 
             if (v1VersionStr == m_abiVersion && messageType > v1MaxMessageID)
             {
@@ -126,19 +126,19 @@ namespace IXVEVO.Cylaria.Messaging
         {
             var subResult = new SubscriptionResultList();
 
-            if(m_abiVersion=="1.0.0")
+            if(m_abiVersion==GliaConstants.LEGACY_ABI_VERSION_1_0_0)
             {
                 SubscriptionList v1SubList = subList;
                 // A missing list, or a single entry with message type 0, stands for "everything"
                 // and is replaced by the default 1.0.0 list.
                 if (subList == null || (subList.Subscriptions.Count == 1 && subList.Subscriptions[0].MessageType == 0))
                 {
-                    v1SubList = SubscriptionBuilder.GetDefaultSubscriptionListForABI("1.0.0");
+                    v1SubList = SubscriptionBuilder.GetDefaultSubscriptionListForABI(GliaConstants.LEGACY_ABI_VERSION_1_0_0);
                 }
 
                 if(v1SubList!=null)
                 {
-                    var specifiedVersion = new MessageVersionSemantic("1.0.0");
+                    var specifiedVersion = new MessageVersionSemantic(GliaConstants.LEGACY_ABI_VERSION_1_0_0);
 
                     foreach (var sub in v1SubList.Subscriptions)
                     {
@@ -153,7 +153,7 @@ namespace IXVEVO.Cylaria.Messaging
                             // Null when the subscription names no version, which is treated as
                             // approval. Only an explicit version that "1.0.0" fails to satisfy is
                             // rejected.
-                            var isAvailable = sub.VersionSemantic?.IsSatisfied("1.0.0");
+                            var isAvailable = sub.VersionSemantic?.IsSatisfied(GliaConstants.LEGACY_ABI_VERSION_1_0_0);
 
                             if (isAvailable.HasValue && isAvailable.Value == false)
                             {
@@ -170,8 +170,7 @@ namespace IXVEVO.Cylaria.Messaging
                             }
                         }
 
-                        var res1 = new SubscriptionResult(result, errorType, clone);
-                        subResult.SubscriptionResults.Add(res1);
+                        subResult.SubscriptionResults.Add(new SubscriptionResult(result, errorType, clone));
                     }
                 }
             }
@@ -225,10 +224,9 @@ namespace IXVEVO.Cylaria.Messaging
             {
                 if (IsMessageTypeForAbi(message))
                 {
-                    if (m_abiVersion == "1.0.0" && message is SubscriptionList)
+                    if (m_abiVersion == GliaConstants.LEGACY_ABI_VERSION_1_0_0 && message is SubscriptionList)
                     {
-                        var subListToSend = message as SubscriptionList;
-                        LEGACY_HandleSubscriptionList(subListToSend, null);
+                        LEGACY_HandleSubscriptionList(message as SubscriptionList, null);
                     }
                     else
                     {
@@ -256,10 +254,9 @@ namespace IXVEVO.Cylaria.Messaging
             {
                 if (IsMessageTypeForAbi(message))
                 {
-                    if (m_abiVersion == "1.0.0" && message is SubscriptionList)
+                    if (m_abiVersion == GliaConstants.LEGACY_ABI_VERSION_1_0_0 && message is SubscriptionList)
                     {
-                        var subListToSend = message as SubscriptionList;
-                        LEGACY_HandleSubscriptionList(subListToSend, destination);
+                        LEGACY_HandleSubscriptionList(message as SubscriptionList, destination);
                     }
                     else
                     {

@@ -43,9 +43,7 @@ namespace IXVEVO.Cylaria.Messaging
                 return null;
             }
 
-            var msg = m_messageFactory.ParseMessage(ref byteMessage);
-
-            return msg;
+            return m_messageFactory.ParseMessage(ref byteMessage);
         }
 
         public TransportMessage Receive(int timeout)
@@ -62,9 +60,7 @@ namespace IXVEVO.Cylaria.Messaging
                 return null;
             }
 
-            var msg = m_messageFactory.ParseMessage(ref byteMessage);
-
-            return msg;
+            return m_messageFactory.ParseMessage(ref byteMessage);
         }
 
         public T Build<T>(TransportMessage message) where T : IDomainType

@@ -70,8 +70,7 @@ namespace IXVEVO.Cylaria.Messaging.Zmq
         /// </summary>
         public ZmqMonitoredInSocket(string uri) : base(uri, SocketEvents.Closed | SocketEvents.Disconnected)
         {
-            var bigQueue = new ConcurrentQueue<Msg>();
-            m_rxMsgQ = new BlockingCollection<Msg>(bigQueue);
+            m_rxMsgQ = new BlockingCollection<Msg>(new ConcurrentQueue<Msg>());
 
             m_monitor.Disconnected += HandleDisconnect;
             m_monitor.Closed += HandleDisconnect;
@@ -99,11 +98,10 @@ namespace IXVEVO.Cylaria.Messaging.Zmq
 
         private void HandleMessage(object sender, NetMQSocketEventArgs socketEventArgs)
         {
-            var tempMsg = new Msg();
-            tempMsg.InitEmpty();
-            socketEventArgs.Socket.Receive(ref tempMsg);
-            m_rxMsgQ.Add(tempMsg);
-            return;
+            var receivedMsg = new Msg();
+            receivedMsg.InitEmpty();
+            socketEventArgs.Socket.Receive(ref receivedMsg);
+            m_rxMsgQ.Add(receivedMsg);
         }
 
         protected void IsConnectionValidOrThrow()

@@ -121,7 +121,7 @@ namespace IXVEVO.Cylaria.Messaging.Zmq
                         using (var tokenSource = CancellationTokenSource.CreateLinkedTokenSource(ct, ctsCanceledToken.Token, m_cts.Token))
                         using (var failedReadSource = CancellationTokenSource.CreateLinkedTokenSource(ct, ctsCanceledToken.Token))
                         {
-                            ReceiveHelperRecieveAsync(timeout, tokenSource.Token, ex =>
+                            StartReceiveWorker(timeout, tokenSource.Token, ex =>
                             {
                                 readException = ex;
                                 ctsCanceledToken.Cancel();
@@ -154,7 +154,7 @@ namespace IXVEVO.Cylaria.Messaging.Zmq
             return toReturn;
         }
 
-        private void ReceiveHelperRecieveAsync(int? timeout, CancellationToken ct, Action<Exception> onReadFailed)
+        private void StartReceiveWorker(int? timeout, CancellationToken ct, Action<Exception> onReadFailed)
         {
             Task.Run(
                 () =>
