@@ -18,7 +18,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         /// </summary>
         public uint ABIType
         {
-            get { return 5; }
+            get { return MessageTypes.ABI_MESSAGE_SESSION_CONTROL_SIGNAL; }
         }
 
         public MessageVersion MessageVersion { get; set; }

@@ -19,7 +19,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
 
         public uint ABIType
         {
-            get { return 43; }
+            get { return MessageTypes.ABI_MESSAGE_SUBSCRIPTION_AUTH; }
         }
 
         public MessageVersion MessageVersion { get; set; }

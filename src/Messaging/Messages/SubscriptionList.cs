@@ -22,7 +22,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
 
         public uint ABIType
         {
-            get { return 24; }
+            get { return MessageTypes.ABI_MESSAGE_SUBSCRIPTION_LIST; }
         }
 
         public MessageVersion MessageVersion { get; set; }

@@ -12,7 +12,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
 
         public uint ABIType
         {
-            get { return 2; }
+            get { return MessageTypes.ABI_MESSAGE_TEST_PACKAGE; }
         }
 
         public MessageVersion MessageVersion { get; set; }
@@ -43,8 +43,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
                 return false;
             }
 
-            bool flag = Collection.SequenceEqual(item.Collection);
-            return flag && MessageVersion.Equals(item.MessageVersion);
+            return Collection.SequenceEqual(item.Collection) && MessageVersion.Equals(item.MessageVersion);
         }
 
         public override int GetHashCode()

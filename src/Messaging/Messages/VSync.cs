@@ -27,7 +27,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages {
             return result.ToString();
         }
 
-        public uint ABIType => 28;
+        public uint ABIType => MessageTypes.ABI_MESSAGE_VSYNC;
 
         public MessageVersion MessageVersion { get; set; }
         public override bool Equals(object obj) {
