@@ -13,7 +13,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         /// <summary>
         /// Base ABI Type
         /// </summary>
-        public UInt32 ABIType { get { return 40; } }
+        public UInt32 ABIType { get { return MessageTypes.ABI_MESSAGE_AUDIO; } }
         /// <summary>
         /// Set to LatestMessageVersion by the constructor; Equals compares it, but GetHashCode
         /// leaves it out.

@@ -14,7 +14,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         /// <summary>
         /// Base ABI Type
         /// </summary>
-        public UInt32 ABIType { get { return 41; } }
+        public UInt32 ABIType { get { return MessageTypes.ABI_MESSAGE_AUDIO_FRAME; } }
         /// <summary>
         /// Set by the constructor. Equals compares it.
         /// </summary>

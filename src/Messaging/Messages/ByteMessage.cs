@@ -12,7 +12,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         /// <summary>
         /// Base ABI Type
         /// </summary>
-        public UInt32 ABIType { get { return 16; } }
+        public UInt32 ABIType { get { return MessageTypes.ABI_MESSAGE_BYTE_MESSAGE; } }
         /// <summary>
         /// Set to LatestMessageVersion by both constructors. Equals compares it, but GetHashCode
         /// does not.

@@ -13,7 +13,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         /// <summary>
         /// Base ABI Type
         /// </summary>
-        public UInt32 ABIType { get { return 37; } }
+        public UInt32 ABIType { get { return MessageTypes.ABI_MESSAGE_CAMERA_IMAGE; } }
         /// <summary>
         /// Compared in Equals but not hashed.
         /// </summary>

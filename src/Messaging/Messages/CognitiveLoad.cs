@@ -12,7 +12,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         /// <summary>
         /// Base ABI Type
         /// </summary>
-        public UInt32 ABIType { get { return 21; } }
+        public UInt32 ABIType { get { return MessageTypes.ABI_MESSAGE_COGNITIVE_LOAD; } }
         /// <summary>
         /// Compared in Equals but left out of the hash.
         /// </summary>

@@ -13,7 +13,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         /// <summary>
         /// Base ABI Type
         /// </summary>
-        public UInt32 ABIType { get { return 22; } }
+        public UInt32 ABIType { get { return MessageTypes.ABI_MESSAGE_COGNITIVE_LOAD_INPUT_FEATURE; } }
         /// <summary>
         /// Compared in Equals but not hashed.
         /// </summary>

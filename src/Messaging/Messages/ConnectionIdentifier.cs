@@ -94,7 +94,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
     }
 
     //! <summary> 
-    //! Compares two ConnectionIdentifer objects. 
+    //! Compares two ConnectionIdentifier objects. 
     //! </summary>
    
     public int CompareTo(object obj)
@@ -162,7 +162,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
 
 
     //! <summary> 
-    //! Compares two ConnectionIdentifer objects.
+    //! Compares two ConnectionIdentifier objects.
     //! A null value means that this object is "greater". 
     //! </summary>
     public int CompareTo(string other)
@@ -177,7 +177,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
 
 
     //! <summary> 
-    //! Compares two ConnectionIdentifer objects. 
+    //! Compares two ConnectionIdentifier objects. 
     //! A null value means that this object is "greater". 
     //! </summary>
     public int CompareTo(ConnectionIdentifier other)

@@ -14,7 +14,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         /// <summary>
         /// Base ABI Type (IANA Private Number found at https://www.iana.org/assignments/igtl-port-numbers/igtl-port-numbers.xhtml)
         /// </summary>
-        public UInt32 ABIType { get { return 34; } }
+        public UInt32 ABIType { get { return MessageTypes.ABI_MESSAGE_CONNECTION_INFO; } }
 
         /// <summary>
         /// Compared in Equals but not included in the hash.

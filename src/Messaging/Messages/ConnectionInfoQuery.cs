@@ -31,7 +31,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
             }
         }
 
-        public uint ABIType { get { return 35; } }
+        public uint ABIType { get { return MessageTypes.ABI_MESSAGE_CONNECTION_INFO_QUERY; } }
 
         /// <summary>
         /// Null is rejected before ToString is called on the identifier.

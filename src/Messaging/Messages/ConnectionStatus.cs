@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace IXVEVO.Cylaria.Messaging.Messages
 {
     /// <summary>
-    /// Contains the DVConnectionStatus
+    /// Contains the ConnectionStatus
     /// </summary>
     public class ConnectionStatusSignal : IDomainType, IVersioned
     {
@@ -17,7 +17,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         /// <summary>
         /// The ID of the type
         /// </summary>
-        public uint ABIType { get { return 33; } }
+        public uint ABIType { get { return MessageTypes.ABI_MESSAGE_CONNECTION_STATUS_SIGNAL; } }
 
         /// <summary>
         /// The version of the message
@@ -73,12 +73,10 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         {
             // Two signals are equal only when status, id and message version all match. A null or
             // foreign object yields false through the type test.
-            bool b = obj is ConnectionStatusSignal &&
+            return obj is ConnectionStatusSignal &&
                 Status == ((ConnectionStatusSignal)obj).Status &&
                 Id == ((ConnectionStatusSignal)obj).Id && 
                 this.MessageVersion.Equals(((ConnectionStatusSignal)obj).MessageVersion);
-
-            return b;
         }
 
         /// <inheritdoc/>

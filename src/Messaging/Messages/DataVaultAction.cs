@@ -29,7 +29,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         /// <summary>
         /// The ID of the type
         /// </summary>
-        public uint ABIType { get { return 31; } }
+        public uint ABIType { get { return MessageTypes.ABI_MESSAGE_DATA_VAULT_ACTION; } }
 
         /// <summary>
         /// A public field rather than a property; Equals, GetHashCode and ToString all read it

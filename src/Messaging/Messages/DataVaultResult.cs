@@ -48,7 +48,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         /// <summary>
         /// The ID of the type
         /// </summary>
-        public uint ABIType { get { return 32; } }
+        public uint ABIType { get { return MessageTypes.ABI_MESSAGE_DATA_VAULT_RESULT; } }
 
         /// <summary>
         /// Public fields that equality, hashing and ToString read directly.

@@ -33,7 +33,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         /// <summary>
         /// The ID of the type
         /// </summary>
-        public uint ABIType { get { return 19; } }
+        public uint ABIType { get { return MessageTypes.ABI_MESSAGE_EXPRESSION; } }
 
         /// <inheritdoc/>
         public MessageVersion MessageVersion { get; set; }
@@ -117,40 +117,40 @@ namespace IXVEVO.Cylaria.Messaging.Messages
             // Compares only the blendshape and macro values, leaving out metadata. The counts must
             // match first.
             Expression other = obj as Expression;
-            bool b = true;
+            bool result = true;
             if (other != null && BlendshapeValues.Count == other.BlendshapeValues.Count && MacroExpressionValues.Count == other.MacroExpressionValues.Count)
             {
                 try
                 {
-                    foreach (var RawValuePair in BlendshapeValues)
+                    foreach (var pair in BlendshapeValues)
                     {
                         // The float values are compared exactly, so NaN never equals NaN here.
-                        if (other.BlendshapeValues[RawValuePair.Key] != RawValuePair.Value)
+                        if (other.BlendshapeValues[pair.Key] != pair.Value)
                         {
-                            b = false;
+                            result = false;
                             break;
                         }
                     }
 
-                    foreach (var RawValuePair in MacroExpressionValues)
+                    foreach (var pair in MacroExpressionValues)
                     {
-                        if (other.MacroExpressionValues[RawValuePair.Key] != RawValuePair.Value)
+                        if (other.MacroExpressionValues[pair.Key] != pair.Value)
                         {
-                            b = false;
+                            result = false;
                             break;
                         }
                     }
                 }
                 catch (KeyNotFoundException)
                 {
-                    b = false;
+                    result = false;
                 }
             }
             else
             {
-                b = false;
+                result = false;
             }
-            return b;
+            return result;
         }
 
         /// <inheritdoc/>

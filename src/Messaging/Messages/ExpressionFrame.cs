@@ -30,7 +30,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         /// <summary>
         /// The ID of the type
         /// </summary>
-        public uint ABIType { get { return 20; } }
+        public uint ABIType { get { return MessageTypes.ABI_MESSAGE_EXPRESSION_FRAME; } }
 
         /// <inheritdoc/>
         public MessageVersion MessageVersion { get; set; }
@@ -71,18 +71,18 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         public virtual bool DataEquals(Object obj)
         {
             // An empty frame matches any other empty frame.
-            bool b = false;
-            ExpressionFrame Other = obj as ExpressionFrame;
-            if (Other != null && Data.Count == Other.Data.Count)
+            bool result = false;
+            ExpressionFrame other = obj as ExpressionFrame;
+            if (other != null && Data.Count == other.Data.Count)
             {
-                b = true;
+                result = true;
                 for (int i = 0; i < Data.Count; i++)
                 {
                     // The loop does not stop at the first mismatch; every pair is compared.
-                    b &= Data[i].DataEquals(Other.Data[i]);
+                    result &= Data[i].DataEquals(other.Data[i]);
                 }
             }
-            return b;
+            return result;
         }
 
         /// <inheritdoc/>

@@ -38,7 +38,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         /// <summary>
         /// The ID of the type
         /// </summary>
-        public uint ABIType { get { return 9; } }
+        public uint ABIType { get { return MessageTypes.ABI_MESSAGE_EYE_TRACKING; } }
 
         /// <inheritdoc/>
         public MessageVersion MessageVersion { get; set; }

@@ -29,7 +29,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         /// <summary>
         /// The ID of the type
         /// </summary>
-        public uint ABIType { get { return 10; } }
+        public uint ABIType { get { return MessageTypes.ABI_MESSAGE_EYE_TRACKING_FRAME; } }
 
         /// <inheritdoc/>
         public MessageVersion MessageVersion { get; set; }

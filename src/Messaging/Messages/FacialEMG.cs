@@ -29,7 +29,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         /// <summary>
         /// The ID of the type
         /// </summary>
-        public uint ABIType { get { return 26; } }
+        public uint ABIType { get { return MessageTypes.ABI_MESSAGE_FACIAL_EMG; } }
 
         /// <inheritdoc/>
         public MessageVersion MessageVersion { get; set; }

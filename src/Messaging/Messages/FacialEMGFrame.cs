@@ -29,7 +29,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         /// <summary>
         /// The ID of the type
         /// </summary>
-        public uint ABIType { get { return 27; } }
+        public uint ABIType { get { return MessageTypes.ABI_MESSAGE_FACIAL_EMG_FRAME; } }
 
         /// <inheritdoc/>
         public MessageVersion MessageVersion { get; set; }
@@ -69,19 +69,19 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         /// <inheritdoc/>
         public virtual bool DataEquals(Object obj)
         {
-            bool b = false;
-            FacialEMGFrame Other = obj as FacialEMGFrame;
+            bool result = false;
+            FacialEMGFrame other = obj as FacialEMGFrame;
             // Lengths are checked first; two empty frames compare as data-equal.
-            if (Other != null && Data.Count == Other.Data.Count)
+            if (other != null && Data.Count == other.Data.Count)
             {
-                b = true;
+                result = true;
                 for (int i = 0; i < Data.Count; i++)
                 {
                     // All pairs are checked, even after a mismatch has been found.
-                    b &= Data[i].DataEquals(Other.Data[i]);
+                    result &= Data[i].DataEquals(other.Data[i]);
                 }
             }
-            return b;
+            return result;
         }
 
         /// <inheritdoc/>

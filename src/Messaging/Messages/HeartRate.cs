@@ -28,7 +28,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         /// <summary>
         /// The ID of the type
         /// </summary>
-        public uint ABIType { get { return 3; } }
+        public uint ABIType { get { return MessageTypes.ABI_MESSAGE_HEART_RATE; } }
 
         /// <inheritdoc/>
         public MessageVersion MessageVersion { get; set; }

@@ -33,7 +33,7 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         /// <summary>
         /// The ID of the type
         /// </summary>
-        public uint ABIType { get { return 36; } }
+        public uint ABIType { get { return MessageTypes.ABI_MESSAGE_HEART_RATE_VARIABILITY; } }
 
         /// <inheritdoc/>
         public MessageVersion MessageVersion { get; set; }

@@ -98,11 +98,11 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         {
             // Full equality is DataEquals plus sensor info, timestamp and message version; two
             // samples with equal readings but different timestamps are not equal.
-            return obj is IMU f &&
-                   DataEquals(f) &&
-                   EqualityComparer<SensorInfo>.Default.Equals(SensorInfo, f.SensorInfo) &&
-                   EqualityComparer<Timestamp>.Default.Equals(Timestamp, f.Timestamp) &&
-                   MessageVersion.Equals(f.MessageVersion);
+            return obj is IMU other &&
+                   DataEquals(other) &&
+                   EqualityComparer<SensorInfo>.Default.Equals(SensorInfo, other.SensorInfo) &&
+                   EqualityComparer<Timestamp>.Default.Equals(Timestamp, other.Timestamp) &&
+                   MessageVersion.Equals(other.MessageVersion);
         }
 
         /// <summary> Overrides the base object implementation of this method to check only
@@ -114,9 +114,9 @@ namespace IXVEVO.Cylaria.Messaging.Messages
         {
             // Only the two vectors are compared here, so samples taken at different times or from
             // different sensors can still match.
-            return obj is IMU f &&
-                   EqualityComparer<IMU3AxisValues>.Default.Equals(Acc, f.Acc) &&
-                   EqualityComparer<IMU3AxisValues>.Default.Equals(Gyro, f.Gyro);
+            return obj is IMU other &&
+                   EqualityComparer<IMU3AxisValues>.Default.Equals(Acc, other.Acc) &&
+                   EqualityComparer<IMU3AxisValues>.Default.Equals(Gyro, other.Gyro);
         }
 
         /// <summary>
