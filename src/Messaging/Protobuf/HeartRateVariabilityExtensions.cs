@@ -39,19 +39,19 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
         /// <returns>The domain equivalent, <see cref="Msgs.HeartRateVariability"/>.</returns>
         public static Msgs.HeartRateVariability TransformType(this proto_HeartRateVariability from)
         {
-            var hr = new Msgs.HeartRateVariability(from.Sdnn, from.Rmssd);
+            var hrv = new Msgs.HeartRateVariability(from.Sdnn, from.Rmssd);
 
             // Without a wire timestamp, the constructor's own timestamp value is left in place
             // rather than replaced.
             if (from.Timestamp != null)
             {
-                hr.Timestamp = new Msgs.Timestamp(
+                hrv.Timestamp = new Msgs.Timestamp(
                     TimestampToMicroseconds(from.Timestamp?.SystemTime),
                     TimestampToMicroseconds(from.Timestamp?.HardwareTime),
                     TimestampToMicroseconds(from.Timestamp?.CylariaTime));
             }
 
-            return hr;
+            return hrv;
         }
     }
 }

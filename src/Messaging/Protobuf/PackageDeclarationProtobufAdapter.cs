@@ -13,7 +13,7 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
 
 		public Type ProtobufType => typeof(proto_PackageDeclaration);
 
-		public uint MessageType => 1;
+		public uint MessageType => IXVEVO.Cylaria.Messaging.Messages.MessageTypes.ABI_MESSAGE_DECLARATION;
 
 		/// <summary>
 		/// Returns null for any object that is not a PackageDeclaration, rather than throwing.
@@ -44,11 +44,10 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
 		{
 			if (obj is proto_PackageDeclaration protobuf)
 			{
-				var domain = new IXVEVO.Cylaria.Messaging.Messages.PackageDeclaration(protobuf.MessageType, protobuf.MessageVersionEx, protobuf.MessageLength, protobuf.Sender, protobuf.Destination)
+				return new IXVEVO.Cylaria.Messaging.Messages.PackageDeclaration(protobuf.MessageType, protobuf.MessageVersionEx, protobuf.MessageLength, protobuf.Sender, protobuf.Destination)
 				{
 					SensorInfo = protobuf.SensorInfo?.TransformType()
 				};
-				return domain;
 			}
 			return null;
 		}

@@ -82,7 +82,7 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
             }
 
             var bufferSize = bodyLength + HEADER_DESCRIPTOR_SIZE + headerLength;
-            MemoryStream stream = new MemoryStream((int)bufferSize);
+            MemoryStream stream = new MemoryStream(bufferSize);
             // BitConverter uses the host byte order, so sender and receiver must share that order.
             stream.Write(BitConverter.GetBytes(headerLength), 0, HEADER_DESCRIPTOR_SIZE);
 
@@ -130,7 +130,7 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
 
             // Only the header is parsed here. The body stays in the array until BuildMessage is
             // called with the header's MessageType.
-            proto_PackageDeclaration protobufHeader = m_adapterRegistry.Deserialize<proto_PackageDeclaration>(1, stream);
+            proto_PackageDeclaration protobufHeader = m_adapterRegistry.Deserialize<proto_PackageDeclaration>(MessageTypes.ABI_MESSAGE_DECLARATION, stream);
 
             PackageDeclaration header = m_adapterRegistry.Transform<PackageDeclaration>(protobufHeader);
 

@@ -19,8 +19,7 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
 
 		public static IXVEVO.Cylaria.Messaging.Messages.Color TransformType(this proto_Color from)
 		{
-			var to = new IXVEVO.Cylaria.Messaging.Messages.Color(from.R, from.G, from.B, from.Y);
-			return to;
+			return new IXVEVO.Cylaria.Messaging.Messages.Color(from.R, from.G, from.B, from.Y);
 		}
 
 		public static proto_EyeSceneColors TransformType(this IXVEVO.Cylaria.Messaging.Messages.EyeSceneColors from)
@@ -33,8 +32,7 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
 
 		public static IXVEVO.Cylaria.Messaging.Messages.EyeSceneColors TransformType(this proto_EyeSceneColors from)
 		{
-			var to = new IXVEVO.Cylaria.Messaging.Messages.EyeSceneColors(from.Ambient?.TransformType(), from.Foveal?.TransformType());
-			return to;
+			return new IXVEVO.Cylaria.Messaging.Messages.EyeSceneColors(from.Ambient?.TransformType(), from.Foveal?.TransformType());
 		}
 
 		public static proto_SceneColor TransformType(this IXVEVO.Cylaria.Messaging.Messages.SceneColor from)

@@ -14,8 +14,7 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
 			// A null sample list is sent as an empty repeated field.
 			if (from.Data != null)
 			{
-				proto_SceneColor[] data_list = from.Data.Select(x => x.TransformType()).ToArray();
-				to.Data.AddRange(data_list);
+				to.Data.AddRange(from.Data.Select(x => x.TransformType()).ToArray());
 			}
 			// The timestamp is always present on the wire. When the source has none, its three
 			// times are left at their defaults.
@@ -36,10 +35,9 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
 			// when decoding.
 			if (from.Data != null)
 			{
-				IXVEVO.Cylaria.Messaging.Messages.SceneColor[] data_list = from.Data.Select(x => x.TransformType()).ToArray();
 				// Assumes the message object creates its Data list itself, since it is not
 				// assigned here.
-				to.Data.AddRange(data_list);
+				to.Data.AddRange(from.Data.Select(x => x.TransformType()).ToArray());
 			}
 			if (from.Timestamp != null)
 			{

@@ -14,7 +14,7 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
 
 		public Type ProtobufType => typeof(proto_SceneColorFrame);
 
-		public uint MessageType => 30;
+		public uint MessageType => IXVEVO.Cylaria.Messaging.Messages.MessageTypes.ABI_MESSAGE_SCENE_COLOR_FRAME;
 
 		public IMessage TransformType(object obj)
 		{

@@ -14,7 +14,7 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
 
 		public Type ProtobufType => typeof(proto_SceneColor);
 
-		public uint MessageType => 29;
+		public uint MessageType => IXVEVO.Cylaria.Messaging.Messages.MessageTypes.ABI_MESSAGE_SCENE_COLOR;
 
 		public IMessage TransformType(object obj)
 		{

@@ -219,17 +219,13 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
 				license = new IXVEVO.Cylaria.Messaging.Messages.SessionLicense();
 			}
 			var versions = new System.Collections.Generic.List<uint>();
-			foreach (var x in from.HandshakeVersions)
+			foreach (var version in from.HandshakeVersions)
 			{
-				// Passing through int and back to uint keeps the same 32-bit pattern, so a value
-				// such as 3 stays 3.
-				var version = (int)x;
-				versions.Add((uint)version);
+				versions.Add(version);
 			}
 			// Empty wire strings come through as empty strings, not null, so null and "" cannot be
 			// told apart after a round trip.
-			var to = new IXVEVO.Cylaria.Messaging.Messages.SessionControlSignal(from.Signal.TransformType(), from.EndpointUuid, from.EndpointInUri, from.EndpointOutUri, from.ConnectionName, from.ConnectionId, license, versions, from.ReasonForRejection, from.EndpointAbiVersion);
-			return to;
+			return new IXVEVO.Cylaria.Messaging.Messages.SessionControlSignal(from.Signal.TransformType(), from.EndpointUuid, from.EndpointInUri, from.EndpointOutUri, from.ConnectionName, from.ConnectionId, license, versions, from.ReasonForRejection, from.EndpointAbiVersion);
 		}
 	}
 }

@@ -14,7 +14,7 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
 
 		public Type ProtobufType => typeof(proto_SessionControlSignal);
 
-		public uint MessageType => 5;
+		public uint MessageType => IXVEVO.Cylaria.Messaging.Messages.MessageTypes.ABI_MESSAGE_SESSION_CONTROL_SIGNAL;
 
 		public IMessage TransformType(object obj)
 		{

@@ -14,7 +14,7 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
 
 		public Type ProtobufType => typeof(proto_SubscriptionAuth);
 
-		public uint MessageType => 43;
+		public uint MessageType => IXVEVO.Cylaria.Messaging.Messages.MessageTypes.ABI_MESSAGE_SUBSCRIPTION_AUTH;
 
 		public IMessage TransformType(object obj)
 		{

@@ -12,7 +12,7 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
         /// Message type id 24 is the wire tag this adapter is registered under; it must stay unique
         /// among adapters and match the peer's numbering.
         /// </summary>
-        public uint MessageType => 24u;
+        public uint MessageType => MessageTypes.ABI_MESSAGE_SUBSCRIPTION_LIST;
 
         public Google.Protobuf.IMessage TransformType(object obj)
         {

@@ -12,7 +12,7 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
         /// Message type id 42 identifies result lists on the wire and must not collide with any
         /// other adapter's id.
         /// </summary>
-        public uint MessageType => 42u;
+        public uint MessageType => MessageTypes.ABI_MESSAGE_SUBSCRIPTION_RESULT_LIST;
 
         public Google.Protobuf.IMessage TransformType(object obj)
         {

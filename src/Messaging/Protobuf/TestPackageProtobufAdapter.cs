@@ -11,7 +11,7 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
         /// <summary>
         /// Message type id 2 is this package's wire tag.
         /// </summary>
-        public uint MessageType => 2u;
+        public uint MessageType => MessageTypes.ABI_MESSAGE_TEST_PACKAGE;
 
         public Google.Protobuf.IMessage TransformType(object obj)
         {

@@ -19,10 +19,9 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
         {
             // Arguments are positional: system, hardware, then Cylaria time, matching the
             // constructor order.
-            var to = new Timestamp(ProtobufUtility.TimestampToMicroseconds(from.SystemTime),
+            return new Timestamp(ProtobufUtility.TimestampToMicroseconds(from.SystemTime),
                 ProtobufUtility.TimestampToMicroseconds(from.HardwareTime),
                 ProtobufUtility.TimestampToMicroseconds(from.CylariaTime));
-            return to;
         }
     }
 }

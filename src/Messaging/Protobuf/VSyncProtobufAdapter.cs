@@ -10,7 +10,7 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
         /// <summary>
         /// Message type id 28 marks frame sync signals on the wire.
         /// </summary>
-        public uint MessageType => 28u;
+        public uint MessageType => MessageTypes.ABI_MESSAGE_VSYNC;
         public Google.Protobuf.IMessage TransformType(object obj)
         {
             // No null check; a null or wrong-typed argument throws.
