@@ -18,7 +18,7 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
         /// The number identifies this message kind on the wire, so it must stay distinct from the
         /// other adapters (16, 21, 22, 37, 40).
         /// </summary>
-        public UInt32 MessageType { get => 41; }
+        public UInt32 MessageType { get => MessageTypes.ABI_MESSAGE_AUDIO_FRAME; }
 
         public Google.Protobuf.IMessage TransformType(object obj)
         {

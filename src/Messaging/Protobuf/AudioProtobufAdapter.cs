@@ -12,7 +12,7 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
         public Type DomainType { get => typeof(Audio); }
         public Type ProtobufType { get => typeof(Protobuf.proto_Audio); }
 
-        public UInt32 MessageType { get => 40; }
+        public UInt32 MessageType { get => MessageTypes.ABI_MESSAGE_AUDIO; }
 
         public Google.Protobuf.IMessage TransformType(object obj)
         {
@@ -68,40 +68,40 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
                 return null;
             }
 
-            proto_WaveFormatExtensibleIEC61937.Types.proto_WaveFormatExtensible wfe = null;
+            proto_WaveFormatExtensibleIEC61937.Types.proto_WaveFormatExtensible extensible = null;
 
             if (from.WaveFormatExtensible != null)
             {
-                var temp = from.WaveFormatExtensible;
+                var fromExtensible = from.WaveFormatExtensible;
 
-                Protobuf.proto_WaveFormatExtensibleIEC61937.Types.proto_WaveFormatExtensible.Types.proto_WaveFormatEx wfe1 = null;
-                if (temp.WaveFormatEx != null)
+                Protobuf.proto_WaveFormatExtensibleIEC61937.Types.proto_WaveFormatExtensible.Types.proto_WaveFormatEx formatEx = null;
+                if (fromExtensible.WaveFormatEx != null)
                 {
-                    var temp1 = temp.WaveFormatEx;
-                    wfe1 = new proto_WaveFormatExtensibleIEC61937.Types.proto_WaveFormatExtensible.Types.proto_WaveFormatEx()
+                    var fromFormatEx = fromExtensible.WaveFormatEx;
+                    formatEx = new proto_WaveFormatExtensibleIEC61937.Types.proto_WaveFormatExtensible.Types.proto_WaveFormatEx()
                     {
-                        FormatTag = temp1.FormatTag,
-                        Channels = temp1.Channels,
-                        SamplesPerSec = temp1.SamplesPerSec,
-                        AvgBytesPerSec = temp1.AvgBytesPerSec,
-                        BlockAlign = temp1.BlockAlign,
-                        BitsPerSample = temp1.BitsPerSample
+                        FormatTag = fromFormatEx.FormatTag,
+                        Channels = fromFormatEx.Channels,
+                        SamplesPerSec = fromFormatEx.SamplesPerSec,
+                        AvgBytesPerSec = fromFormatEx.AvgBytesPerSec,
+                        BlockAlign = fromFormatEx.BlockAlign,
+                        BitsPerSample = fromFormatEx.BitsPerSample
                     };
                 }
 
-                wfe = new proto_WaveFormatExtensibleIEC61937.Types.proto_WaveFormatExtensible()
+                extensible = new proto_WaveFormatExtensibleIEC61937.Types.proto_WaveFormatExtensible()
                 {
-                    WaveFormatEx = wfe1,
-                    Samples = temp.Samples,
-                    ChannelMask = temp.ChannelMask,
-                    SubFormat = temp.SubFormat
+                    WaveFormatEx = formatEx,
+                    Samples = fromExtensible.Samples,
+                    ChannelMask = fromExtensible.ChannelMask,
+                    SubFormat = fromExtensible.SubFormat
                 };
 
             }
 
             return new proto_WaveFormatExtensibleIEC61937()
             {
-                WaveFormatExtensible = wfe,
+                WaveFormatExtensible = extensible,
                 EncodedSamplesPerSec = from.EncodedSamplesPerSec,
                 EncodedChannelCount = from.EncodedChannelCount,
                 AverageBytesPerSec = from.AverageBytesPerSec
@@ -140,39 +140,39 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
             {
                 return null;
             }
-            WaveFormatExtensible wfe = null;
+            WaveFormatExtensible extensible = null;
             if (from.WaveFormatExtensible != null)
             {
-                var temp = from.WaveFormatExtensible;
+                var fromExtensible = from.WaveFormatExtensible;
 
-                WaveFormatEx wfe1 = null;
-                if (temp.WaveFormatEx != null)
+                WaveFormatEx formatEx = null;
+                if (fromExtensible.WaveFormatEx != null)
                 {
-                    var temp1 = temp.WaveFormatEx;
-                    wfe1 = new WaveFormatEx()
+                    var fromFormatEx = fromExtensible.WaveFormatEx;
+                    formatEx = new WaveFormatEx()
                     {
-                        FormatTag = (UInt16)temp1.FormatTag,
-                        Channels = (UInt16)temp1.Channels,
-                        SamplesPerSec = temp1.SamplesPerSec,
-                        AvgBytesPerSec = temp1.AvgBytesPerSec,
-                        BlockAlign = (UInt16)temp1.BlockAlign,
-                        BitsPerSample = (UInt16)temp1.BitsPerSample
+                        FormatTag = (UInt16)fromFormatEx.FormatTag,
+                        Channels = (UInt16)fromFormatEx.Channels,
+                        SamplesPerSec = fromFormatEx.SamplesPerSec,
+                        AvgBytesPerSec = fromFormatEx.AvgBytesPerSec,
+                        BlockAlign = (UInt16)fromFormatEx.BlockAlign,
+                        BitsPerSample = (UInt16)fromFormatEx.BitsPerSample
                     };
                 }
 
-                wfe = new WaveFormatExtensible()
+                extensible = new WaveFormatExtensible()
                 {
-                    WaveFormatEx= wfe1,
-                    Samples= (UInt16)temp.Samples,
-                    ChannelMask = temp.ChannelMask,
-                     SubFormat = temp.SubFormat
+                    WaveFormatEx= formatEx,
+                    Samples= (UInt16)fromExtensible.Samples,
+                    ChannelMask = fromExtensible.ChannelMask,
+                     SubFormat = fromExtensible.SubFormat
                  };
             }
 
 
             return new WaveFormatExtensibleIEC61937()
             {
-                WaveFormatExtensible = wfe,
+                WaveFormatExtensible = extensible,
                 EncodedSamplesPerSec = from.EncodedSamplesPerSec,
                 EncodedChannelCount = (UInt16)from.EncodedChannelCount,
                 AverageBytesPerSec = from.AverageBytesPerSec

@@ -13,7 +13,7 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
         public Type DomainType { get => typeof(ByteMessage); }
         public Type ProtobufType { get => typeof(Protobuf.proto_ByteMessage); }
 
-        public UInt32 MessageType { get => 16; }
+        public UInt32 MessageType { get => MessageTypes.ABI_MESSAGE_BYTE_MESSAGE; }
 
         public Google.Protobuf.IMessage TransformType(object obj)
         {

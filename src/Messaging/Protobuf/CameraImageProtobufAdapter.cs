@@ -12,7 +12,7 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
         public Type DomainType { get => typeof(CameraImage); }
         public Type ProtobufType { get => typeof(Protobuf.proto_CameraImage); }
 
-        public UInt32 MessageType { get => 37; }
+        public UInt32 MessageType { get => MessageTypes.ABI_MESSAGE_CAMERA_IMAGE; }
 
         public Google.Protobuf.IMessage TransformType(object obj)
         {

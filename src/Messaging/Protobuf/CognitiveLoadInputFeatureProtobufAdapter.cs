@@ -15,7 +15,7 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
         public Type DomainType { get => typeof(CognitiveLoadInputFeature); }
         public Type ProtobufType { get => typeof(Protobuf.proto_CognitiveLoadInputFeature); }
 
-        public UInt32 MessageType { get => 22; }
+        public UInt32 MessageType { get => MessageTypes.ABI_MESSAGE_COGNITIVE_LOAD_INPUT_FEATURE; }
 
         public Google.Protobuf.IMessage TransformType(object obj)
         {

@@ -14,7 +14,7 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
         public Type DomainType { get => typeof(CognitiveLoad); }
         public Type ProtobufType { get => typeof(Protobuf.proto_CognitiveLoad); }
 
-        public UInt32 MessageType { get => 21; }
+        public UInt32 MessageType { get => MessageTypes.ABI_MESSAGE_COGNITIVE_LOAD; }
 
         public Google.Protobuf.IMessage TransformType(object obj)
         {
@@ -93,8 +93,7 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
                 var hardwareStart = from.StartDataCollectTime.HardwareTime.TimestampToMicroseconds();
                 var cylariaStart = from.StartDataCollectTime.CylariaTime.TimestampToMicroseconds();
 
-                Messages.Timestamp startTime = new Messages.Timestamp(start, hardwareStart, cylariaStart);
-                ret.StartDataCollectTime = startTime;
+                ret.StartDataCollectTime = new Messages.Timestamp(start, hardwareStart, cylariaStart);
             }
             if (from.EndDataCollectTime != null)
             {
@@ -102,8 +101,7 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
                 var hardwareEnd = from.EndDataCollectTime.HardwareTime.TimestampToMicroseconds();
                 var cylariaEnd = from.EndDataCollectTime.CylariaTime.TimestampToMicroseconds();
 
-                Messages.Timestamp endTime = new Messages.Timestamp(end, hardwareEnd, cylariaEnd);
-                ret.EndDataCollectTime = endTime;
+                ret.EndDataCollectTime = new Messages.Timestamp(end, hardwareEnd, cylariaEnd);
             }
             if (from.Timestamp != null)
             {
@@ -111,8 +109,7 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
                 var hardware = from.Timestamp.HardwareTime.TimestampToMicroseconds();
                 var cylaria = from.Timestamp.CylariaTime.TimestampToMicroseconds();
 
-                Timestamp time = new Timestamp(stamp, hardware, cylaria);
-                ret.Timestamp = time;
+                ret.Timestamp = new Timestamp(stamp, hardware, cylaria);
             }
             return ret;
         }

@@ -16,7 +16,7 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
 
         public Type ProtobufType => typeof(proto_ConnectionInfo);
 
-        public uint MessageType => 34u;
+        public uint MessageType => MessageTypes.ABI_MESSAGE_CONNECTION_INFO;
 
         public IMessage TransformType(object obj)
         {

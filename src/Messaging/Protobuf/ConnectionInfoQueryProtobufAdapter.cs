@@ -16,7 +16,7 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
 
         public Type ProtobufType => typeof(proto_ConnectionInfoQuery);
 
-        public uint MessageType => 35u;
+        public uint MessageType => MessageTypes.ABI_MESSAGE_CONNECTION_INFO_QUERY;
 
         public IMessage TransformType(object obj)
         {

@@ -16,7 +16,7 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
 
         public Type ProtobufType => typeof(proto_ConnectionStatusSignal);
 
-        public uint MessageType => 33u;
+        public uint MessageType => MessageTypes.ABI_MESSAGE_CONNECTION_STATUS_SIGNAL;
 
         public IMessage TransformType(object obj)
         {

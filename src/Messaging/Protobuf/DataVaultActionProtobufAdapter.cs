@@ -16,7 +16,7 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
 
         public Type ProtobufType => typeof(proto_DataVaultAction);
 
-        public uint MessageType => 31u;
+        public uint MessageType => MessageTypes.ABI_MESSAGE_DATA_VAULT_ACTION;
 
         public IMessage TransformType(object obj)
         {

@@ -16,7 +16,7 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
 
         public Type ProtobufType => typeof(proto_DataVaultResult);
 
-        public uint MessageType => 32u;
+        public uint MessageType => MessageTypes.ABI_MESSAGE_DATA_VAULT_RESULT;
 
         public IMessage TransformType(object obj)
         {

@@ -16,7 +16,7 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
 
         public Type ProtobufType => typeof(proto_ExpressionFrame);
 
-        public uint MessageType => 20u;
+        public uint MessageType => MessageTypes.ABI_MESSAGE_EXPRESSION_FRAME;
 
         public IMessage TransformType(object obj)
         {

@@ -15,7 +15,7 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
 
         public Type ProtobufType => typeof(proto_Expression);
 
-        public uint MessageType => 19u;
+        public uint MessageType => MessageTypes.ABI_MESSAGE_EXPRESSION;
 
         public IMessage TransformType(object obj)
         {

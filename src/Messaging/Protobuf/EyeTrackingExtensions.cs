@@ -142,15 +142,13 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
             var combinedGaze = from.CombinedGaze?.TransformType(from.CombinedGazeConfidence);
             // A missing wire timestamp is passed through the null-conditional operator, so the
             // conversion helper receives null for each of the three clocks.
-            var eyeFrame = new Msgs.EyeTracking(leftEye, rightEye, combinedGaze)
+            return new Msgs.EyeTracking(leftEye, rightEye, combinedGaze)
             {
                 Timestamp = new Msgs.Timestamp(
                 TimestampToMicroseconds(from.Timestamp?.SystemTime),
                 TimestampToMicroseconds(from.Timestamp?.HardwareTime),
                 TimestampToMicroseconds(from.Timestamp?.CylariaTime)),
             };
-
-            return eyeFrame;
         }
     }
 }

@@ -15,7 +15,7 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
 
         public Type ProtobufType => typeof(proto_EyeTrackingFrame);
 
-        public uint MessageType => 10u;
+        public uint MessageType => MessageTypes.ABI_MESSAGE_EYE_TRACKING_FRAME;
 
         public IMessage TransformType(object obj)
         {

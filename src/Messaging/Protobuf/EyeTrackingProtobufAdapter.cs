@@ -15,7 +15,7 @@ namespace IXVEVO.Cylaria.Messaging.Protobuf
 
         public Type ProtobufType => typeof(proto_EyeTracking);
 
-        public uint MessageType => 9u;
+        public uint MessageType => MessageTypes.ABI_MESSAGE_EYE_TRACKING;
 
         public IMessage TransformType(object obj)
         {
