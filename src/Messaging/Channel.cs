@@ -94,9 +94,8 @@ namespace IXVEVO.Cylaria.Messaging
         private bool IsMessageTypeForAbi(uint messageType)
         {
             const uint v1MaxMessageID = 39;
-            const string v1VersionStr = GliaConstants.LEGACY_ABI_VERSION_1_0_0;
 
-            if (v1VersionStr == m_abiVersion && messageType > v1MaxMessageID)
+            if (GliaConstants.LEGACY_ABI_VERSION_1_0_0 == m_abiVersion && messageType > v1MaxMessageID)
             {
                 return false;
             }
